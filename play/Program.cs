@@ -1,0 +1,28 @@
+// The start: a console host doing the engine's part. Usage: LEVEL Script [STEP...]
+// It sets the level, puts Script on a new object named after it, and for each STEP runs that many
+// seconds (a number) or sends that message to the script (a word), as its button would.
+using System;
+using System.Globalization;
+using UnityEngine;
+
+if (args.Length < 2)
+{
+    Console.Error.WriteLine("usage: LEVEL Script [STEP...]   e.g. 0 MainMenu 5 playBTN 2");
+    return 2;
+}
+Type script = typeof(GameManager).Assembly.GetType(args[1]);
+if (script == null || !typeof(MonoBehaviour).IsAssignableFrom(script))
+{
+    Console.Error.WriteLine("no script named " + args[1]);
+    return 2;
+}
+Engine.Reset(int.Parse(args[0]));
+GameObject host = new GameObject(args[1]);
+host.AddComponent(script);
+for (int i = 2; i < args.Length; i++)
+{
+    if (float.TryParse(args[i], NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds)) Engine.Run(seconds);
+    else host.SendMessage(args[i]);
+}
+Console.WriteLine("level now: " + Application.loadedLevel);
+return 0;
