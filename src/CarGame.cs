@@ -16,7 +16,7 @@ public class CarGame : MonoBehaviour
 	{
 		collect50coins.SetActive(false);
 		GameObject.Find("playertire1").GetComponent<AutoMoveAndRotate>().enabled = true;
-		GameObject.Find("playertire1").GetComponent<AutoMoveAndRotate>().enabled = true;
+		GameObject.Find("playertire2").GetComponent<AutoMoveAndRotate>().enabled = true;
 		// The background slides to x 10.07 over 50 seconds at linear speed, then storyeffect stops
 		// the tires; retry and next-level buttons depend on this timing.
 		iTween.MoveTo(GameObject.Find("mainbg"),iTween.Hash("x",10.07f,"delay",0f,"time",50f,"easetype", iTween.EaseType.linear,"looptype", iTween.LoopType.none,"oncomplete","storyeffect","oncompletetarget",gameObject));
@@ -24,7 +24,7 @@ public class CarGame : MonoBehaviour
 	private void storyeffect()
     {
 		GameObject.Find("playertire1").GetComponent<AutoMoveAndRotate>().enabled = false;
-		GameObject.Find("playertire1").GetComponent<AutoMoveAndRotate>().enabled = false;
+		GameObject.Find("playertire2").GetComponent<AutoMoveAndRotate>().enabled = false;
 	}
 	public void again()
 	{
