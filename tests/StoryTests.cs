@@ -311,6 +311,5 @@ public class StoryTests
         Engine.Run(2.5f);
         Assert.Contains("level loaded: 10", Host.Output);
         Assert.Equal(1f, Time.timeScale); // the reload at 1.5 s drops the 2 s freeze with the car
-
     }
 }
