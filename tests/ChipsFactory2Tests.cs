@@ -187,4 +187,131 @@ public class ChipsFactory2Tests
         Host.Collide(spawner, p1collider);
         Assert.Equal(3, Clones());
     }
+
+    [Fact]
+    public void SaltThenPepperThenTheMachineCutsAndNextLoadsLevel9()
+    {
+        Host.Start(8);
+        Potato6 p = Host.Script<Potato6>();
+        Host.Button("machinebtn", p, "machinebtn", enabled: false);
+        Host.Button("next", p, "next");
+        GameObject salt = Tagged("saltspoon", "items"), pepper = Tagged("pepperspoon", "items");
+        salt.transform.position = new Vector3(5f, 1f, 0f);
+        pepper.transform.position = new Vector3(5f, -1f, 0f);
+        Host.At("rect", -1f, 0f).transform.localScale = new Vector3(2f, 2f, 1f);
+
+        Engine.Run(11.5f);
+        Assert.Null(pepper.GetComponent<Drag>());
+        Host.Drag(salt, -1f, 0f);
+        Engine.Run(3.5f);
+        Assert.Equal(0f, GameObject.Find("saltlayer").transform.localScale.x);
+        Assert.Equal(1f, GameObject.Find("pepperlayer").transform.localScale.x);
+        Host.Drag(pepper, -1f, 0f);
+        Engine.Run(3.5f);
+        Assert.Equal(0f, GameObject.Find("pepperlayer").transform.localScale.x);
+        Host.Press("machinebtn");
+        Engine.Run(8.2f);
+        Assert.False(GameObject.Find("mixersound").GetComponent<AudioSource>().isPlaying);
+        Assert.True(Shown("next"));
+        Host.Press("next");
+        Engine.Frame();
+        Assert.Equal(9, Application.loadedLevel);
+    }
+
+    [Theory]
+    [InlineData(8, 4f)]
+    [InlineData(9, 0.6f)]
+    public void SliceCatcherSpinsOffItemsAndRemovesThemByLevel(int level, float seconds)
+    {
+        Host.Start(level);
+        GameObject catcher = new GameObject("slicecollider");
+        catcher.AddComponent<Slicesm>();
+        GameObject item = Tagged("slice", "items"), other = new GameObject("board");
+        Host.Trigger(catcher, item);
+        Host.Trigger(catcher, other);
+        Assert.False(item.GetComponent<BoxCollider2D>().enabled);
+        Assert.Contains("sound: funnysound2", Host.Output);
+        Engine.Run(seconds - 0.05f);
+        Assert.False(item == null);
+        Engine.Run(0.1f);
+        Assert.True(item == null);
+        Assert.False(other == null);
+    }
+
+    [Fact]
+    public void OilLighterTimerMachineAndVesselFryTheChipsAndNextLoadsLevel10()
+    {
+        Host.Start(9);
+        Potato7 p = Wire(Host.Script<Potato7>());
+        Host.Button("on", p, "pipebtn", enabled: false);
+        Host.Button("on1", p, "machinebtn", enabled: false);
+        Host.Button("vessel", p, "vesselbtn", enabled: false);
+        Host.Button("next", p, "next");
+        Host.At("lighterrect", -3f, -3f);
+        GameObject bottle = Host.At("oilbottle", 5f, 0f), lighter = Host.At("lighter", 5f, 3f);
+
+        Engine.Run(1f);
+        Host.Drag(bottle, 0f, 0f);
+        Engine.Run(7.5f);
+        Assert.Equal(1f, GameObject.Find("layeroil").transform.localScale.x);
+        Host.Drag(lighter, -3f, -3f);
+        Engine.Run(2f);
+        Host.Press("on");
+        Engine.Run(22.5f);
+        Assert.True(GameObject.Find("0").GetComponent<MeshRenderer>().enabled);
+        Assert.Equal(1f, GameObject.Find("chipslayer").GetComponent<tk2dSprite>().color.a);
+        Host.Press("on1");
+        Engine.Run(5.5f);
+        Assert.Equal(0f, GameObject.Find("layeroil2").transform.localScale.x);
+        Host.Press("vessel");
+        Engine.Run(6.5f);
+        Assert.True(Shown("next"));
+        Host.Press("next");
+        Engine.Frame();
+        Assert.Equal(10, Application.loadedLevel);
+    }
+
+    [Fact]
+    public void AMissedOilDropSnapsBackAndTheBottleCanBeDraggedAgain()
+    {
+        Host.Start(9);
+        Potato7 p = Wire(Host.Script<Potato7>());
+        GameObject bottle = Host.At("oilbottle", 5f, 0f);
+        Engine.Run(1f);
+        Vector3 home = bottle.transform.position;
+        Host.Drag(bottle, 3f, 3f);
+        Assert.Equal(home.x, bottle.transform.position.x);
+        Assert.Equal(20, bottle.GetComponent<tk2dSprite>().SortingOrder);
+        Assert.NotNull(bottle.GetComponent<Drag>());
+        Engine.Run(3f);
+        Assert.DoesNotContain("oilsound", Host.Output);
+        Host.Drag(bottle, 0f, 0f);
+        Engine.Run(2f);
+        Assert.Contains("sound: oilsound", Host.Output);
+    }
+
+    [Fact]
+    public void MachinePressedAtEachOfFivePacketStopsThenNextLoadsLevel1()
+    {
+        Host.Start(10);
+        Potato8 p = Wire(Host.Script<Potato8>());
+        tk2dButton machine = Host.Button("machinebtn", p, "machinebtn", enabled: false);
+        Host.Button("next", p, "next");
+
+        Engine.Run(4.5f);
+        for (int stop = 1; stop <= 5; stop++)
+        {
+            Assert.True(machine.enabled);
+            Assert.False(Shown("next"));
+            Host.Press("machinebtn");
+            Assert.False(machine.enabled);
+            Engine.Run(6.5f);
+        }
+        Assert.False(machine.enabled);
+        Assert.Equal(15.87f, GameObject.Find("Packets").transform.localPosition.x, 3);
+        Assert.True(Shown("next"));
+        Host.Press("next");
+        Engine.Frame();
+        Assert.Equal(1, Application.loadedLevel);
+    }
 }
