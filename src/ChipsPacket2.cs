@@ -59,7 +59,7 @@ public class ChipsPacket2 : MonoBehaviour {
 		
 		iTween.RotateTo(gameObject, iTween.Hash("z", 0f ,"delay",0f, "time",0.3f,"islocal",true, "easetype", iTween.EaseType.easeInOutBounce, "looptype",iTween.LoopType.none));
 		
-		iTween.MoveTo(gameObject, iTween.Hash("x",5.77f ,"y",-2.034f, "delay", 0f, "time",0.9f, "islocal",true,"easetype", iTween.EaseType.easeInBack, "looptype",iTween.LoopType.none,"oncomplete", "machineEffect", "oncompletetarget", gameObject));
+		iTween.MoveTo(gameObject, iTween.Hash("x",5.77f ,"y",-2.034f, "delay", 0f, "time",0.9f, "islocal",true,"easetype", iTween.EaseType.easeInBack, "looptype",iTween.LoopType.none,"oncomplete", "machineEffect2", "oncompletetarget", gameObject));
 	
 		
 		

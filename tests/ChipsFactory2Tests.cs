@@ -24,8 +24,8 @@ public class ChipsFactory2Tests
     }
 
     /// <summary>The live objects Instantiate made (the stand-in keeps its scene list internal).</summary>
-    static int Clones() => ((System.Collections.Generic.List<GameObject>)typeof(Engine)
-        .GetField("scene", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Count(go => go.name.EndsWith("(Clone)"));
+    static int Clones(string name = "") => ((System.Collections.Generic.List<GameObject>)typeof(Engine)
+        .GetField("scene", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Count(go => go.name.EndsWith(name + "(Clone)"));
 
     static GameObject Tagged(string name, string tag) => new GameObject(name) { tag = tag };
 
@@ -313,5 +313,93 @@ public class ChipsFactory2Tests
         Host.Press("next");
         Engine.Frame();
         Assert.Equal(1, Application.loadedLevel);
+    }
+
+    /// <summary>A packet riding path1 through the sealing machine, whose trigger makes it tappable.</summary>
+    static GameObject Packet(GameObject sealer, string color)
+    {
+        GameObject go = Tagged(color + "packet(Clone)", color + "packet");
+        go.AddComponent<ChipsPacket>();
+        Host.Trigger(sealer, go);
+        return go;
+    }
+
+    static GameObject PacketLine(out Potato9 p)
+    {
+        Host.Start(11);
+        p = Wire(Host.Script<Potato9>());
+        Path("path1", 0f, 0f, 8f, 0f);
+        Host.Button("leverbtn", p, "leverbtn");
+        GameObject sealer = new GameObject("sealer");
+        sealer.AddComponent<MachinePotato1>();
+        Engine.Frame();
+        Host.Press("leverbtn");
+        Assert.True(Potato9.gamestop);
+        return sealer;
+    }
+
+    [Fact]
+    public void FifteenTappedRedPacketsWinAndEachTappedPacketIsRemoved()
+    {
+        GameObject sealer = PacketLine(out Potato9 p);
+        Host.Button("next", p, "next");
+        GameObject orange = Packet(sealer, "orange");
+        GameObject[] red = Enumerable.Range(0, 15).Select(i => Packet(sealer, "red")).ToArray();
+        tk2dSprite sprite = red[0].GetComponent<tk2dSprite>();
+        Assert.Equal(sprite.GetSpriteIdByName("sealed"), sprite.spriteId);
+        Engine.Run(1f);
+
+        orange.SendMessage("OnMouseDown");
+        foreach (GameObject go in red.Take(14)) go.SendMessage("OnMouseDown");
+        Assert.Equal("1", GameObject.Find("left").GetComponent<tk2dTextMesh>().text);
+        Assert.False(Shown("next"));
+        red[14].SendMessage("OnMouseDown");
+        Assert.False(Potato9.gamestop);
+        Assert.False(GameObject.Find("p2collider").GetComponent<BoxCollider2D>().enabled);
+        Assert.True(Shown("next"));
+        Engine.Run(2f);
+        Assert.True(orange == null);
+        Assert.All(red, go => Assert.True(go == null));
+        Host.Press("next");
+        Engine.Frame();
+        Assert.Equal(12, Application.loadedLevel);
+    }
+
+    [Fact]
+    public void ThreeEscapedRedPacketsLoseAndReplayReloadsTheLevel()
+    {
+        GameObject sealer = PacketLine(out Potato9 p);
+        tk2dButton replay = Host.Button("replaybtn", p, "replaybtn", enabled: false);
+        GameObject exit = new GameObject("exit");
+        exit.AddComponent<ChipsPacket4>();
+
+        Host.Trigger(exit, Packet(sealer, "orange"));
+        Host.Trigger(exit, Packet(sealer, "red"));
+        Host.Trigger(exit, Packet(sealer, "red"));
+        Assert.Equal("1", GameObject.Find("life").GetComponent<tk2dTextMesh>().text);
+        Assert.False(replay.enabled);
+        GameObject last = Packet(sealer, "red");
+        Host.Trigger(exit, last);
+        Engine.Frame();
+        Assert.True(last == null);
+        Assert.False(Potato9.gamestop);
+        Assert.True(replay.enabled);
+        Host.Press("replaybtn");
+        Engine.Frame();
+        Assert.Equal(11, Application.loadedLevel);
+        Assert.True(p == null);
+    }
+
+    [Fact]
+    public void ARedPacketBringsAnOrangeOneAndAnOrangeOneBringsEitherColour()
+    {
+        Host.Start(11);
+        GameObject spawner = new GameObject("spawner");
+        spawner.AddComponent<ChipsPacket3>();
+        Host.Trigger(spawner, Tagged("redpacket", "redpacket"));
+        Assert.Equal(1, Clones("orangepacket"));
+        for (int i = 0; i < 20; i++) Host.Trigger(spawner, Tagged("orangepacket", "orangepacket"));
+        Assert.Equal(21, Clones("packet"));
+        Assert.InRange(Clones("redpacket"), 2, 19);
     }
 }
