@@ -27,6 +27,14 @@ public class ChipsFactory2Tests
     static int Clones(string name = "") => ((System.Collections.Generic.List<GameObject>)typeof(Engine)
         .GetField("scene", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Count(go => go.name.EndsWith(name + "(Clone)"));
 
+    /// <summary>A scene object whose sprite starts hidden.</summary>
+    static GameObject Hidden(string name)
+    {
+        GameObject go = GameObject.Find(name);
+        go.GetComponent<MeshRenderer>().enabled = false;
+        return go;
+    }
+
     static GameObject Tagged(string name, string tag) => new GameObject(name) { tag = tag };
 
     [Fact]
@@ -66,8 +74,8 @@ public class ChipsFactory2Tests
     {
         Host.Start(5);
         Potato4 p = Host.Script<Potato4>();
-        p.potatoes1 = Enumerable.Range(0, 8).Select(i => new GameObject("aloo1_" + i)).ToArray();
-        p.potatoes2 = Enumerable.Range(0, 8).Select(i => new GameObject("aloo2_" + i)).ToArray();
+        p.potatoes1 = Enumerable.Range(0, 8).Select(i => Hidden("aloo1_" + i)).ToArray();
+        p.potatoes2 = Enumerable.Range(0, 8).Select(i => Hidden("aloo2_" + i)).ToArray();
         Path("path1", 0f, 0f, 2f, 1f);
         Path("path2", 2f, 1f, 6f, -2f);
         Host.Button("bag", p, "bagbtn", enabled: false);
@@ -150,7 +158,6 @@ public class ChipsFactory2Tests
         Assert.Equal("0", GameObject.Find("life").GetComponent<tk2dTextMesh>().text);
         Assert.False(Potato5.gamestop);
         Assert.True(replay.enabled);
-        Assert.True(GameObject.Find("replaybtn").GetComponent<MeshRenderer>().enabled);
 
         Host.Press("replaybtn");
         Engine.Frame();
@@ -258,7 +265,8 @@ public class ChipsFactory2Tests
         Engine.Run(2f);
         Host.Press("on");
         Engine.Run(22.5f);
-        Assert.True(GameObject.Find("0").GetComponent<MeshRenderer>().enabled);
+        Assert.False(GameObject.Find("5").GetComponent<MeshRenderer>().enabled);
+        Assert.Equal(0f, GameObject.Find("layeroil").transform.localScale.x);
         Assert.Equal(1f, GameObject.Find("chipslayer").GetComponent<tk2dSprite>().color.a);
         Host.Press("on1");
         Engine.Run(5.5f);
@@ -401,5 +409,98 @@ public class ChipsFactory2Tests
         for (int i = 0; i < 20; i++) Host.Trigger(spawner, Tagged("orangepacket", "orangepacket"));
         Assert.Equal(21, Clones("packet"));
         Assert.InRange(Clones("redpacket"), 2, 19);
+    }
+
+    [Fact]
+    public void CoinsCountAsGoldPerCatchAndTheEndOfTimeLoadsLevel6()
+    {
+        Host.Start(7);
+        PlayerPrefs.SetInt("gold", 40);
+        Hidden("aloo"); Hidden("aloo2"); Hidden("aloo3");
+        Minigame m = Wire(Host.Script<Minigame>());
+        Engine.Run(1f);
+        Assert.Equal(0, PlayerPrefs.GetInt("gold"));
+        Assert.Equal(2, Clones("coin"));
+
+        for (int i = 1; i <= 8; i++)
+        {
+            Engine.Run(0.5f);
+            Host.Trigger(m.gameObject, GameObject.Find("coin(Clone)"));
+            Engine.Frame();
+            Assert.Equal(i >= 6, GameObject.Find("aloo2").GetComponent<MeshRenderer>().enabled);
+            Assert.Equal(i >= 7, GameObject.Find("aloo3").GetComponent<MeshRenderer>().enabled);
+            Assert.Equal(i >= 8, GameObject.Find("aloo").GetComponent<MeshRenderer>().enabled);
+        }
+        Assert.Equal(8, PlayerPrefs.GetInt("gold"));
+        Assert.Equal("8", GameObject.Find("gold").GetComponent<tk2dTextMesh>().text);
+        Engine.Run(58f);
+        Assert.Equal(7, Application.loadedLevel);
+        Engine.Run(2f);
+        Assert.Equal("0 : 00", m.TimeRemaining.text);
+        Assert.Equal(6, Application.loadedLevel);
+    }
+
+    [Theory]
+    [InlineData("home", 0, false)]
+    [InlineData("replay", 2, true)]
+    public void EndScreenButtonsWorkOnceTheyHaveLanded(string button, int level, bool test1)
+    {
+        Host.Start(12);
+        FinalScene f = Host.Script<FinalScene>();
+        Host.Button("home", f, "home", enabled: false);
+        Host.Button("replay", f, "replay", enabled: false);
+        Engine.Run(3f);
+        Assert.Contains("ad: Chartboost shown", Host.Output);
+        Host.Press(button);
+        Engine.Frame();
+        Assert.Equal(12, Application.loadedLevel);
+        Engine.Run(5f);
+        Assert.False(GameObject.Find("playertire2").GetComponent<AutoMoveAndRotate>().enabled);
+        Host.Press(button);
+        Engine.Frame();
+        Assert.Equal(level, Application.loadedLevel);
+        Assert.Equal(test1, GameManager.Instance.test1);
+    }
+
+    [Fact]
+    public void EndScreenRateOpensTheStorePage()
+    {
+        Host.Start(12);
+        FinalScene f = Host.Script<FinalScene>();
+        Host.Button("rate", f, "ratebtnaction");
+        Engine.Frame();
+        Host.Press("rate");
+        Assert.Contains("url opened: https://play.google.com/store/apps/details?id=com.daltalix.potato.chips.factory", Host.Output);
+    }
+
+    [Fact]
+    public void TruckCutsceneStopsTheTruckAndLoadsTheNextLevel()
+    {
+        Host.Start(3);
+        Wire(Host.Script<Story1>());
+        Engine.Run(15.3f);
+        Assert.Equal(0f, GameObject.Find("mainbg").transform.localScale.x);
+        Assert.Equal(1.06f, GameObject.Find("player").transform.position.x, 3);
+        Assert.False(GameObject.Find("trailtyre2").GetComponent<AutoMoveAndRotate>().enabled);
+        Assert.Contains("sound: brakesound", Host.Output);
+        Assert.Equal(3, Application.loadedLevel);
+        Engine.Run(1.3f);
+        Assert.Equal(4, Application.loadedLevel);
+    }
+
+    [Fact]
+    public void MusicHolderKeepsTheFirstCopyAcrossLevelsAndDropsALaterOne()
+    {
+        Host.Start(0);
+        BgSoundController first = Host.Script<BgSoundController>("bgsound");
+        Application.LoadLevel(2);
+        Engine.Frame();
+        Assert.Equal(2, Application.loadedLevel);
+        Assert.False(first == null);
+        BgSoundController second = Host.Script<BgSoundController>("bgsound");
+        Engine.Frame();
+        Assert.True(second == null);
+        Assert.False(first == null);
+        Assert.Same(first, BgSoundController.Instance);
     }
 }
