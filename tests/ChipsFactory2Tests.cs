@@ -116,8 +116,8 @@ public class ChipsFactory2Tests
         Engine.Frame();
         Assert.Contains("ad: Unity ad shown", Host.Output);
 
-        GameObject early = BlackPotato();
-        early.SendMessage("OnMouseDown");
+        // A tap before the lever counts for nothing.
+        BlackPotato().SendMessage("OnMouseDown");
         Host.Press("leverbtn");
         Assert.True(Potato5.gamestop);
         Assert.False(GameObject.Find("leverbtn").GetComponent<tk2dButton>().enabled);
