@@ -3,6 +3,7 @@
 // seconds (a number) or sends that message to the script (a word), as its button would.
 using System;
 using System.Globalization;
+using System.Reflection;
 using UnityEngine;
 
 if (args.Length < 2)
@@ -18,7 +19,14 @@ if (script == null || !typeof(MonoBehaviour).IsAssignableFrom(script))
 }
 Engine.Reset(int.Parse(args[0]));
 GameObject host = new GameObject(args[1]);
-host.AddComponent(script);
+Component component = host.AddComponent(script);
+// The scene's wiring: each public object field left empty gets the scene object of its name.
+foreach (FieldInfo field in script.GetFields(BindingFlags.Public | BindingFlags.Instance))
+{
+    if (field.GetValue(component) != null) continue;
+    if (field.FieldType == typeof(GameObject)) field.SetValue(component, GameObject.Find(field.Name));
+    else if (typeof(Component).IsAssignableFrom(field.FieldType)) field.SetValue(component, GameObject.Find(field.Name).AddComponent(field.FieldType));
+}
 for (int i = 2; i < args.Length; i++)
 {
     if (float.TryParse(args[i], NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds)) Engine.Run(seconds);
