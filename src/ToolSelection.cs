@@ -138,7 +138,7 @@ public class ToolSelection : MonoBehaviour
 				GameObject.Find ("sh41").transform.localScale = new Vector3 (0.700f, 0.700f, 0);
 				GameObject.Find ("sh42").transform.localScale = new Vector3 (0.500f, 0.500f, 0);
 				GameObject.Find ("sh43").transform.localScale = new Vector3 (0.500f, 0.500f, 0);
-				GameObject.Find ("sh43").transform.localScale = new Vector3 (0.500f, 0.500f, 0);
+				GameObject.Find ("sh44").transform.localScale = new Vector3 (0.500f, 0.500f, 0);
 		
 		}
 

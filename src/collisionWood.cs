@@ -65,7 +65,7 @@ public class collisionWood: MonoBehaviour {
 	void OnCollisionEnter2D(Collision2D other){
 		
 		Debug.Log("Trigger "+other.gameObject.name);
-		// Ball drops are handled only in level 6; in other levels collisions are just logged.
+		// Ball drops are handled only in level 6; the axe's branch hits below in any level.
 		if (Application.loadedLevel==6) {
 			if (other.gameObject.name == "ball1") {
 				GameObject.Find ("dropdown").GetComponent<AudioSource> ().Play ();
@@ -167,6 +167,11 @@ public class collisionWood: MonoBehaviour {
 				ballcheck ();
 			}
 		}
+		if (other.gameObject.name == "branch1") br1 ();
+		if (other.gameObject.name == "branch2") br2 ();
+		if (other.gameObject.name == "branch3") br3 ();
+		if (other.gameObject.name == "branch4") br4 ();
+		if (other.gameObject.name == "branch5") br5 ();
 	}
 
 	//Branch1
