@@ -32,6 +32,7 @@ namespace UnityEngine
             Application.loadedLevel = level;
             Time.timeScale = 1f; Time.deltaTime = 0f;
             Input.mousePosition = Vector3.zero;
+            Input.axes.Clear();
             PlayerPrefs.values.Clear();
             Random.generator = new System.Random(0);
             Camera.current = null;
@@ -394,6 +395,11 @@ namespace UnityEngine
         /// <summary>Set by the host (Unity's is read-only).</summary>
         public static Vector3 mousePosition { get; set; }
         public static bool multiTouchEnabled { get; set; }
+        internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
+        /// <summary>The axis value the player's stick gives, -1 to 1: 0 until the host sets it.</summary>
+        public static float GetAxis(string axisName) => axes.TryGetValue(axisName, out float v) ? v : 0f;
+        /// <summary>Set by the host, as the player's stick would (not Unity).</summary>
+        public static void SetAxis(string axisName, float value) => axes[axisName] = value;
     }
 
     public static class Time
