@@ -1,0 +1,88 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+public class CookingTests
+{
+	/// <summary>Runs frames until the chain reaches the state, failing if it does not within the time.</summary>
+	static void Until(Func<bool> done, float seconds = 20f)
+	{
+		for (int i = (int)(seconds / Engine.FrameTime); i > 0 && !done(); i--) Engine.Frame();
+		Assert.True(done());
+	}
+
+	static bool On(string button) => GameObject.Find(button).GetComponent<tk2dButton>().enabled;
+
+	static bool Draggable(string name) => GameObject.Find(name).GetComponent<Drag>() != null;
+
+	static float ScaleX(string name) => GameObject.Find(name).transform.localScale.x;
+
+	static bool Playing(string sound) => GameObject.Find(sound).GetComponent<AudioSource>().isPlaying;
+
+	static GameObject Item(string name)
+	{
+		GameObject go = new GameObject(name);
+		go.tag = "items";
+		return go;
+	}
+
+	/// <summary>Waits until the item is draggable, drags it over its target and lets the drop land there.</summary>
+	static void Drop(string name, Action land)
+	{
+		Until(() => Draggable(name));
+		Host.Drag(GameObject.Find(name), 0.5f, -3f);
+		land();
+	}
+
+	[Fact]
+	public void ShoppingThreeItemsScrollsOnAndEightFillTheTrolleyThenLevel9Loads()
+	{
+		Host.Start(2);
+		Host.Script<MarketScene>("marketScene");
+		GameObject trolley = Host.Script<CollisionScript2>("trolly").gameObject;
+		string[] goods = { "packet2", "ketchup4", "oil1", "sause4", "bottle4", "cheese1", "cabage2", "meat3" };
+		foreach (string name in goods) Item(name);
+		Host.At("bg2", 12f, 0f);
+
+		Engine.Run(1f);
+		Assert.False(Draggable("packet2"));
+		for (int i = 0; i < goods.Length; i++)
+		{
+			if (i == 3) Assert.False(Draggable("sause4"));
+			Drop(goods[i], () => Host.Collide(trolley, GameObject.Find(goods[i])));
+			// Something untagged touching the trolley is no item and is not counted.
+			Host.Collide(trolley, new GameObject("floor"));
+			Assert.Equal(i == 7, Playing("goodjob"));
+		}
+		Assert.Equal(0f, GameObject.Find("bg2").transform.position.x);
+		Assert.Same(trolley.transform, GameObject.Find("meat3").transform.parent);
+		Until(() => Application.loadedLevel == 9);
+	}
+
+	[Theory]
+	[InlineData("next", 4)]
+	[InlineData("back", 2)]
+	public void GratingFourPiecesShowsEachLayerThenNextAndBackLoadTheLevelsBeside(string button, int level)
+	{
+		Host.Start(3);
+		CheeseCutting cheese = Host.Script<CheeseCutting>();
+		GameObject fridge = Host.Script<CollisionScript2>("coldy").gameObject;
+		Host.Button("next", cheese, "next");
+		Host.Button("back", cheese, "back");
+		GameManager.Instance.frigdecheck = 7;
+		for (int i = 1; i <= 4; i++) Item("pcs" + i);
+
+		for (int i = 1; i <= 4; i++)
+		{
+			Drop("pcs" + i, () => Host.Collide(fridge, GameObject.Find("pcs" + i)));
+			Until(() => ScaleX("cheeselayer" + i) == 0.6f, 3f);
+			Assert.Equal(i == 4, GameObject.Find("toolparticles 1").GetComponent<ParticleSystem>().isPlaying);
+			if (i < 4) Assert.Equal(1f, ScaleX("cheeselayer" + (i + 1)));
+		}
+		Assert.True(Playing("welldone"));
+		Until(() => GameObject.Find("next").transform.localPosition.x == 2.68f, 1.1f);
+		Host.Press(button);
+		Engine.Frame();
+		Assert.Equal(level, Application.loadedLevel);
+	}
+}
