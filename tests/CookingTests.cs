@@ -85,4 +85,63 @@ public class CookingTests
 		Engine.Frame();
 		Assert.Equal(level, Application.loadedLevel);
 	}
+
+	[Fact]
+	public void MixingSixBowlsTwoSaucesAndStirringShowsEveryLayerThenNextAndBack()
+	{
+		Host.Start(4);
+		CookingScene mix = Host.Script<CookingScene>();
+		Host.Button("next", mix, "next");
+		Host.Button("back", mix, "back");
+		string[] layers = { "brownlayer", "cheeselayer", "meatlayer", "orangelayer", "greenlayer", "whitelayer", "ketchuplayer", "sauselayer" };
+		foreach (string layer in layers) GameObject.Find(layer).transform.localScale = Vector3.zero;
+		GameManager.Instance.frigdecheck = 3;
+
+		for (int i = 1; i <= 8; i++)
+		{
+			string item = i <= 6 ? "bwl" + i : "bottle" + (i - 6);
+			Assert.Equal(0f, ScaleX(layers[i - 1]));
+			// The bowl or bottle is tipped when it is dropped over the mixing bowl (the drop's caller is not in src/).
+			Drop(item, () => mix.gameObject.SendMessage(i <= 6 ? "bowleffect2" : "bottleeffect2"));
+			Until(() => ScaleX(layers[i - 1]) == 1f, 6f);
+		}
+		// The stirrer is worked in the bowl (the stir's caller is not in src/).
+		Drop("stirer", () => mix.gameObject.SendMessage("stirereffect2"));
+		Until(() => Playing("clap"), 2f);
+		Assert.Equal(new Vector3(2.68f, -4.11f, 0f), GameObject.Find("next").transform.localPosition);
+		Host.Press("next");
+		Engine.Frame();
+		Assert.Equal(5, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void ShapingSixPortionsThreeTapsEachMakesTheBallsThenBack()
+	{
+		Host.Start(5);
+		CookingScene2 shape = Host.Script<CookingScene2>();
+		Host.Button("next", shape, "next");
+		Host.Button("back", shape, "back");
+		for (int i = 1; i <= 6; i++)
+		{
+			Host.Button("b" + i + i, shape, "ball" + i, enabled: false);
+			GameObject.Find("ball" + i).transform.localScale = Vector3.zero;
+		}
+
+		for (int i = 1; i <= 6; i++)
+			// The portion lands on the tray (the drop's caller, not in src/, sets the counter and calls keema).
+			Drop("b" + i, () => { GameManager.Instance.frigdecheck = i; shape.gameObject.SendMessage("keema"); });
+		Assert.True(Playing("clap"));
+		Until(() => On("b66"), 1.3f);
+		for (int i = 1; i <= 6; i++)
+			for (int tap = 1; tap <= 3; tap++)
+			{
+				Assert.Equal(0f, ScaleX("ball" + i));
+				Host.Press("b" + i + i);
+			}
+		for (int i = 1; i <= 6; i++) Assert.Equal(1f, ScaleX("ball" + i));
+		Until(() => GameObject.Find("back").transform.localPosition.x == -2.63f, 1.1f);
+		Host.Press("back");
+		Engine.Frame();
+		Assert.Equal(4, Application.loadedLevel);
+	}
 }
