@@ -144,4 +144,73 @@ public class CookingTests
 		Engine.Frame();
 		Assert.Equal(4, Application.loadedLevel);
 	}
+
+	[Fact]
+	public void FryingSixBallsAndScoopingEachToTheTrayEndsTheSceneThenNext()
+	{
+		Host.Start(6);
+		CookingScene3 fry = Host.Script<CookingScene3>();
+		GameObject spoon = Host.Script<CollisionScript2>("spoon").gameObject;
+		GameObject tray = Host.Script<collisionWood>("traycolder").gameObject;
+		Host.Button("stovebtn", fry, "StoveBtn");
+		for (int i = 1; i <= 6; i++) Host.Button("b" + i, fry, "ball" + i);
+		Host.Button("next", fry, "next");
+		Host.Button("back", fry, "back");
+		GameObject.Find("ball1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
+
+		Host.Press("stovebtn");
+		// The pan lands on the stove and the oil bottle over the pan (the drops' caller is not in src/).
+		Drop("frypan", () => fry.gameObject.SendMessage("frypaneffect"));
+		Drop("oilbottle", () => fry.gameObject.SendMessage("oileffect2"));
+		Until(() => GameObject.Find("b6").GetComponent<ScaleBtnEffect>() != null, 10f);
+		for (int i = 1; i <= 6; i++)
+		{
+			if (i == 6) Engine.Run(1.6f);
+			Assert.Equal(0f, GameObject.Find("ball1").GetComponent<tk2dSprite>().color.a);
+			Host.Press("b" + i);
+			Assert.False(On("b" + i));
+		}
+		Until(() => GameObject.Find("ball1").GetComponent<tk2dSprite>().color.a == 1f, 1.6f);
+		for (int i = 1; i <= 6; i++)
+		{
+			GameObject ball = GameObject.Find("ball" + i);
+			Drop("spoon", () => Host.Collide(spoon, ball));
+			Assert.Same(spoon.transform, ball.transform.parent);
+			Engine.Run(0.5f);
+			Host.Collide(tray, ball);
+			Assert.Same(GameObject.Find("tray").transform, ball.transform.parent);
+			Assert.Equal(i < 6, Playing("cooksound"));
+			Engine.Run(0.5f);
+		}
+		Assert.False(Draggable("spoon"));
+		Until(() => GameObject.Find("next").transform.localPosition.x == 2.68f, 3f);
+		Host.Press("next");
+		Engine.Frame();
+		Assert.Equal(7, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void ChoosingTheTwelveIngredientsInOrderBringsNextWhichLoadsLevel2()
+	{
+		Host.Start(1);
+		ItemSelect select = Host.Script<ItemSelect>();
+		for (int i = 1; i <= 12; i++) Host.Button("item" + i, select, "btnItem" + i, enabled: false);
+		Host.Button("next", select, "nextbtn", enabled: false);
+		GameObject.Find("spices").transform.localScale = Vector3.zero;
+
+		Until(() => On("item1"), 1.6f);
+		Assert.True(Playing("bellsound"));
+		for (int i = 1; i <= 12; i++)
+		{
+			if (i < 12) Assert.False(On("item" + (i + 1)));
+			Host.Press("item" + i);
+			Assert.False(On("item" + i));
+		}
+		Assert.False(On("next"));
+		Until(() => On("next"), 1.2f);
+		Assert.Equal(1f, ScaleX("spices"));
+		Host.Press("next");
+		Engine.Frame();
+		Assert.Equal(2, Application.loadedLevel);
+	}
 }
