@@ -213,4 +213,108 @@ public class CookingTests
 		Engine.Frame();
 		Assert.Equal(2, Application.loadedLevel);
 	}
+
+	static void Tap(string button)
+	{
+		Until(() => On(button), 30f);
+		Host.Press(button);
+	}
+
+	[Fact]
+	public void CookingTheCurryStepByStepGarnishesItAndNextLoadsLevel3()
+	{
+		Host.Start(9);
+		KitchenScene kitchen = Host.Script<KitchenScene>();
+		kitchen.fireparticals = new GameObject("fireparticals");
+		kitchen.taskparticals = new GameObject("taskparticals");
+		foreach (string name in new[] { "oilbtn", "onionbtn", "gingerbtn", "tomatobtn", "garlicbtn", "mixerbtn", "saltbtn",
+			"chillipepparbtn", "waterbtn", "spicesbtn", "decoratebtn1", "decoratebtn2" })
+			Host.Button(name, kitchen, name, enabled: false);
+		Host.Button("stovebtn", kitchen, "stoveBtn", enabled: false);
+		Host.Button("knife", kitchen, "knifebtn", enabled: false);
+		Host.Button("mixer", kitchen, "mixerbtn2", enabled: false);
+		Host.Button("next", kitchen, "nextbtn", enabled: false);
+		foreach (string layer in new[] { "onionpiece", "gingerpiece", "tomatopiece", "garlicpiece", "finallayer", "spicelayer", "greenchillilayer", "dhaniyalayer" })
+			GameObject.Find(layer).transform.localScale = Vector3.zero;
+		// Each item is dropped on the pot or pan; the drops' caller is not in src/, so the drop effect is sent by name.
+		Action<string, string> land = (item, effect) => Drop(item, () => kitchen.gameObject.SendMessage(effect));
+		Action<string> spoon = shaker =>
+		{
+			Until(() => GameObject.Find(shaker).transform.localPosition.x < -12f, 30f);
+			land("spoon", "spooneffect");
+		};
+
+		Tap("stovebtn");
+		Tap("oilbtn");
+		land("oil", "oileffect2");
+		foreach (string veg in new[] { "onion", "ginger", "tomato", "garlic" })
+		{
+			Tap(veg + "btn");
+			Tap("knife");
+			Until(() => ScaleX(veg + "2") == 1f, 5f);
+			land(veg + "2", veg + "2Effect");
+			Assert.Equal(1f, ScaleX(veg + "piece"));
+		}
+		land("pot", "poteffect");
+		Tap("mixerbtn");
+		Assert.True(Playing("mixersound"));
+		Tap("mixerbtn");
+		Assert.False(Playing("mixersound"));
+		Tap("mixer");
+		Until(() => Draggable("chickenbtn"), 30f);
+		land("chickenbtn", "chickeneffect");
+		Tap("saltbtn");
+		spoon("saltbtn");
+		Tap("chillipepparbtn");
+		spoon("chillipepparbtn");
+		Until(() => Draggable("yogurtbtn"), 30f);
+		land("yogurtbtn", "yogurteffect");
+		Until(() => Draggable("currypowderbtn"), 30f);
+		land("currypowderbtn", "currypowdereffect");
+		Tap("waterbtn");
+		land("water", "watereffect2");
+		Tap("stovebtn");
+		// The fire is put out: hidden, Find no longer gives it.
+		Assert.NotSame(kitchen.fireparticals, GameObject.Find("fireparticals"));
+		Tap("spicesbtn");
+		spoon("spicesbtn");
+		Tap("decoratebtn1");
+		Tap("decoratebtn2");
+		Tap("next");
+		foreach (string layer in new[] { "finallayer", "spicelayer", "greenchillilayer", "dhaniyalayer" }) Assert.Equal(1f, ScaleX(layer));
+		Engine.Frame();
+		Assert.Equal(3, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void ShapingWaitsForAllSixPortionsAndTheNextButtonsForAllSixBalls()
+	{
+		Host.Start(5);
+		CookingScene2 shape = Host.Script<CookingScene2>();
+		for (int i = 1; i <= 6; i++) Host.Button("b" + i + i, shape, "ball" + i, enabled: false);
+		GameObject.Find("ball1").transform.localScale = Vector3.zero;
+		Engine.Frame();
+		// A repeated portion and a drop that names none still leave one portion missing.
+		foreach (int portion in new[] { 1, 2, 3, 4, 5, 1, 0 })
+		{
+			GameManager.Instance.frigdecheck = portion;
+			shape.gameObject.SendMessage("keema");
+		}
+		Engine.Run(1.5f);
+		Assert.False(On("b11"));
+		GameManager.Instance.frigdecheck = 6;
+		shape.gameObject.SendMessage("keema");
+		Until(() => On("b11"), 1.3f);
+
+		Host.Press("b11");
+		Host.Press("b11");
+		Assert.True(On("b11"));
+		Assert.Equal(0f, ScaleX("ball1"));
+		Host.Press("b11");
+		Assert.False(On("b11"));
+		for (int i = 2; i <= 5; i++)
+			for (int tap = 1; tap <= 3; tap++) Host.Press("b" + i + i);
+		Engine.Run(1.5f);
+		Assert.Equal(Vector3.zero, GameObject.Find("next").transform.localPosition);
+	}
 }
