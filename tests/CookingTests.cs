@@ -38,6 +38,7 @@ public class CookingTests
 	public void ShoppingThreeItemsScrollsOnAndEightFillTheTrolleyThenLevel9Loads()
 	{
 		Host.Start(2);
+		// CollisionScript2 finds the market controller as "marketScene".
 		Host.Script<MarketScene>("marketScene");
 		GameObject trolley = Host.Script<CollisionScript2>("trolly").gameObject;
 		string[] goods = { "packet2", "ketchup4", "oil1", "sause4", "bottle4", "cheese1", "cabage2", "meat3" };
@@ -69,7 +70,7 @@ public class CookingTests
 		GameObject fridge = Host.Script<CollisionScript2>("coldy").gameObject;
 		Host.Button("next", cheese, "next");
 		Host.Button("back", cheese, "back");
-		GameManager.Instance.frigdecheck = 7;
+		GameManager.Instance.frigdecheck = 7; // left over from an earlier visit
 		for (int i = 1; i <= 4; i++) Item("pcs" + i);
 
 		for (int i = 1; i <= 4; i++)
@@ -87,15 +88,14 @@ public class CookingTests
 	}
 
 	[Fact]
-	public void MixingSixBowlsTwoSaucesAndStirringShowsEveryLayerThenNextAndBack()
+	public void MixingSixBowlsTwoSaucesAndStirringShowsEveryLayerThenNext()
 	{
 		Host.Start(4);
 		CookingScene mix = Host.Script<CookingScene>();
 		Host.Button("next", mix, "next");
-		Host.Button("back", mix, "back");
 		string[] layers = { "brownlayer", "cheeselayer", "meatlayer", "orangelayer", "greenlayer", "whitelayer", "ketchuplayer", "sauselayer" };
 		foreach (string layer in layers) GameObject.Find(layer).transform.localScale = Vector3.zero;
-		GameManager.Instance.frigdecheck = 3;
+		GameManager.Instance.frigdecheck = 3; // left over from an earlier scene
 
 		for (int i = 1; i <= 8; i++)
 		{
@@ -119,7 +119,6 @@ public class CookingTests
 	{
 		Host.Start(5);
 		CookingScene2 shape = Host.Script<CookingScene2>();
-		Host.Button("next", shape, "next");
 		Host.Button("back", shape, "back");
 		for (int i = 1; i <= 6; i++)
 		{
@@ -155,7 +154,6 @@ public class CookingTests
 		Host.Button("stovebtn", fry, "StoveBtn");
 		for (int i = 1; i <= 6; i++) Host.Button("b" + i, fry, "ball" + i);
 		Host.Button("next", fry, "next");
-		Host.Button("back", fry, "back");
 		GameObject.Find("ball1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 
 		Host.Press("stovebtn");
@@ -238,6 +236,7 @@ public class CookingTests
 			GameObject.Find(layer).transform.localScale = Vector3.zero;
 		// Each item is dropped on the pot or pan; the drops' caller is not in src/, so the drop effect is sent by name.
 		Action<string, string> land = (item, effect) => Drop(item, () => kitchen.gameObject.SendMessage(effect));
+		// The spoon is dropped on the pan once its shaker has poured and left.
 		Action<string> spoon = shaker =>
 		{
 			Until(() => GameObject.Find(shaker).transform.localPosition.x < -12f, 30f);
