@@ -90,7 +90,7 @@ public class DollRepairCollision : MonoBehaviour
 				Destroy(other.GetComponent<BoxCollider2D>());
 				GameObject.Find("tool2cold").GetComponent<BoxCollider2D>().enabled = false;
 				Destroy(GameObject.Find("tool2").GetComponent<Drag>());
-				GameObject.Find("crack2arrow").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
+				GameObject.Find("crack3arrow").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 				GameObject.Find("tool2").transform.localPosition = new Vector2(-0.075f,-1.096f);
 				iTween.ScaleTo(GameObject.Find("mudlayer"),iTween.Hash("x",0f,"y",0f,"time",0.4f,"delay",0.3f,"easetype", iTween.EaseType.linear,"looptype", iTween.LoopType.none));
 				iTween.ScaleTo(GameObject.Find("mud3"),iTween.Hash("x",1f,"y",1f,"time",0.4f,"delay",0.4f,"easetype", iTween.EaseType.linear,"looptype", iTween.LoopType.none));
