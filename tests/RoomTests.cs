@@ -277,6 +277,7 @@ public class RoomTests
 		GameObject broom = GameObject.Find("broom");
 		gm.broomcheck1 = gm.broomcheck2 = gm.broomcheck3 = true; // three patches swept
 		room.gameObject.SendMessage("broomeffect2");
+		Engine.Run(0.1f);
 		Assert.NotNull(broom.GetComponent<Drag>());
 		gm.broomcheck4 = true;
 		room.gameObject.SendMessage("broomeffect2");
