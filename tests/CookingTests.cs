@@ -17,8 +17,6 @@ public class CookingTests
 
 	static float ScaleX(string name) => GameObject.Find(name).transform.localScale.x;
 
-	static bool Playing(string sound) => GameObject.Find(sound).GetComponent<AudioSource>().isPlaying;
-
 	static GameObject Item(string name)
 	{
 		GameObject go = new GameObject(name);
@@ -53,7 +51,7 @@ public class CookingTests
 			Drop(goods[i], () => Host.Collide(trolley, GameObject.Find(goods[i])));
 			// Something untagged touching the trolley is no item and is not counted.
 			Host.Collide(trolley, new GameObject("floor"));
-			Assert.Equal(i == 7, Playing("goodjob"));
+			Assert.Equal(i == 7, Host.Playing("goodjob"));
 		}
 		Assert.Equal(0f, GameObject.Find("bg2").transform.position.x);
 		Assert.Same(trolley.transform, GameObject.Find("meat3").transform.parent);
@@ -80,7 +78,7 @@ public class CookingTests
 			Assert.Equal(i == 4, GameObject.Find("toolparticles 1").GetComponent<ParticleSystem>().isPlaying);
 			if (i < 4) Assert.Equal(1f, ScaleX("cheeselayer" + (i + 1)));
 		}
-		Assert.True(Playing("welldone"));
+		Assert.True(Host.Playing("welldone"));
 		Until(() => GameObject.Find("next").transform.localPosition.x == 2.68f, 1.1f);
 		Host.Press(button);
 		Engine.Frame();
@@ -107,7 +105,7 @@ public class CookingTests
 		}
 		// The stirrer is worked in the bowl (the stir's caller is not in src/).
 		Drop("stirer", () => mix.gameObject.SendMessage("stirereffect2"));
-		Until(() => Playing("clap"), 2f);
+		Until(() => Host.Playing("clap"), 2f);
 		Assert.Equal(new Vector3(2.68f, -4.11f, 0f), GameObject.Find("next").transform.localPosition);
 		Host.Press("next");
 		Engine.Frame();
@@ -129,7 +127,7 @@ public class CookingTests
 		for (int i = 1; i <= 6; i++)
 			// The portion lands on the tray (the drop's caller, not in src/, sets the counter and calls keema).
 			Drop("b" + i, () => { GameManager.Instance.frigdecheck = i; shape.gameObject.SendMessage("keema"); });
-		Assert.True(Playing("clap"));
+		Assert.True(Host.Playing("clap"));
 		Until(() => On("b66"), 1.3f);
 		for (int i = 1; i <= 6; i++)
 			for (int tap = 1; tap <= 3; tap++)
@@ -177,7 +175,7 @@ public class CookingTests
 			Engine.Run(0.5f);
 			Host.Collide(tray, ball);
 			Assert.Same(GameObject.Find("tray").transform, ball.transform.parent);
-			Assert.Equal(i < 6, Playing("cooksound"));
+			Assert.Equal(i < 6, Host.Playing("cooksound"));
 			Engine.Run(0.5f);
 		}
 		Assert.False(Draggable("spoon"));
@@ -197,7 +195,7 @@ public class CookingTests
 		GameObject.Find("spices").transform.localScale = Vector3.zero;
 
 		Until(() => On("item1"), 1.6f);
-		Assert.True(Playing("bellsound"));
+		Assert.True(Host.Playing("bellsound"));
 		for (int i = 1; i <= 12; i++)
 		{
 			if (i < 12) Assert.False(On("item" + (i + 1)));
@@ -256,9 +254,9 @@ public class CookingTests
 		}
 		land("pot", "poteffect");
 		Tap("mixerbtn");
-		Assert.True(Playing("mixersound"));
+		Assert.True(Host.Playing("mixersound"));
 		Tap("mixerbtn");
-		Assert.False(Playing("mixersound"));
+		Assert.False(Host.Playing("mixersound"));
 		Tap("mixer");
 		Until(() => Draggable("chickenbtn"), 30f);
 		land("chickenbtn", "chickeneffect");

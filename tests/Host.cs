@@ -41,6 +41,10 @@ static class Host
         return button;
     }
 
+    public static float Alpha(string name) => GameObject.Find(name).GetComponent<tk2dSprite>().color.a;
+
+    public static bool Playing(string sound) => GameObject.Find(sound).GetComponent<AudioSource>().isPlaying;
+
     public static void Press(string name) => GameObject.Find(name).SendMessage("OnMouseUp");
 
     public static GameObject At(string name, float x, float y)

@@ -3,8 +3,6 @@ using Xunit;
 
 public class RobotTests
 {
-    static float Alpha(string name) => GameObject.Find(name).GetComponent<tk2dSprite>().color.a;
-
     static Robot3 MouldScene()
     {
         Robot3 robot = Host.Script<Robot3>();
@@ -59,7 +57,7 @@ public class RobotTests
         Assert.True(GameObject.Find("lava1").GetComponent<ParticleSystem>().isPlaying);
         Host.Press("tap1");
         Engine.Run(3f);
-        Assert.Equal(1f, Alpha("tap2arrow"));
+        Assert.Equal(1f, Host.Alpha("tap2arrow"));
         Assert.False(GameObject.Find("next").GetComponent<tk2dButton>().enabled);
         Assert.Equal(0f, GameObject.Find("plate").transform.position.x, 3);
     }
@@ -123,8 +121,8 @@ public class RobotTests
         Host.Trigger(head, robot.Robos[0]);
         Assert.Same(robot.Robos2[0], GameObject.Find("robofit0"));
         Assert.NotSame(robot.Robos3[0], GameObject.Find("roboraw0"));
-        Assert.Equal(0f, Alpha("roboarrow0"));
-        Assert.Equal(1f, Alpha("roboarrow1"));
+        Assert.Equal(0f, Host.Alpha("roboarrow0"));
+        Assert.Equal(1f, Host.Alpha("roboarrow1"));
         Host.Trigger(head, robot.Robos[1]);
         Assert.Equal(2, ChineseCollision.robocounter);
         Assert.True(head.GetComponent<MachineControls>().enabled);
@@ -146,7 +144,7 @@ public class RobotTests
         Engine.Run(5f);
         Assert.True(GameObject.Find("paint1").GetComponent<ParticleSystem>().isPlaying);
         Engine.Run(8.1f);
-        Assert.Equal(1f, Alpha("robot2"));
+        Assert.Equal(1f, Host.Alpha("robot2"));
         Host.Press("wheelbtn");
         Assert.False(GameObject.Find("paint1").GetComponent<ParticleSystem>().isPlaying);
         Engine.Run(3.5f);
@@ -255,15 +253,15 @@ public class RobotTests
         lights.light1.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
         lights.red6.GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
         Engine.Run(0.45f);
-        Assert.Equal(1f, Alpha("l1"));
-        Assert.Equal(1f, Alpha("r6"));
+        Assert.Equal(1f, Host.Alpha("l1"));
+        Assert.Equal(1f, Host.Alpha("r6"));
         Engine.Run(0.25f);
-        Assert.Equal(0f, Alpha("r6"));
-        Assert.Equal(1f, Alpha("r2"));
+        Assert.Equal(0f, Host.Alpha("r6"));
+        Assert.Equal(1f, Host.Alpha("r2"));
         Engine.Run(0.95f);
-        Assert.Equal(0f, Alpha("l1") + Alpha("l2") + Alpha("l3") + Alpha("r2"));
-        Assert.Equal(1f, Alpha("r4"));
+        Assert.Equal(0f, Host.Alpha("l1") + Host.Alpha("l2") + Host.Alpha("l3") + Host.Alpha("r2"));
+        Assert.Equal(1f, Host.Alpha("r4"));
         Engine.Run(0.4f);
-        Assert.Equal(1f, Alpha("l1"));
+        Assert.Equal(1f, Host.Alpha("l1"));
     }
 }

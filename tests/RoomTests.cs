@@ -19,7 +19,6 @@ public class RoomTests
 		held.SendMessage("OnMouseUp");
 	}
 
-	static float Alpha(string name) => GameObject.Find(name).GetComponent<tk2dSprite>().color.a;
 	static bool Shown(string name) => GameObject.Find(name).GetComponent<MeshRenderer>().enabled;
 	static bool On(string button) => GameObject.Find(button).GetComponent<tk2dButton>().enabled;
 
@@ -32,7 +31,7 @@ public class RoomTests
 
 	static void AssertNextLoadsRoomChoice(Func<bool> flag)
 	{
-		Assert.Equal(1f, Alpha("next"));
+		Assert.Equal(1f, Host.Alpha("next"));
 		Assert.False(flag());
 		Host.Press("next");
 		Assert.True(flag());
@@ -76,7 +75,7 @@ public class RoomTests
 		{
 			Assert.NotNull(broom.GetComponent<Drag>());
 			Host.Drag(broom, 2 * i - 5, -3, 240);
-			Assert.Equal(0f, Alpha("dust" + i));
+			Assert.Equal(0f, Host.Alpha("dust" + i));
 		}
 		Assert.True(GameManager.Instance.broomcheck1 && GameManager.Instance.broomcheck2 && GameManager.Instance.broomcheck3 && GameManager.Instance.broomcheck4);
 		Assert.Null(broom.GetComponent<BroomAnim>());
@@ -89,7 +88,7 @@ public class RoomTests
 		Host.Drag(GameObject.Find("waterbucket"), -1.5f, 3f);
 		Engine.Run(9f);
 		Host.Drag(GameObject.Find("tool"), -1.5f, 3f, 310);
-		Assert.Equal(1f, Alpha("mixlayer"));
+		Assert.Equal(1f, Host.Alpha("mixlayer"));
 		Engine.Run(3f);
 
 		GameObject tool2 = GameObject.Find("tool2");
@@ -101,7 +100,7 @@ public class RoomTests
 			DropOn(tool2, cement, () => Host.Trigger(tool2cold, cement));
 			DropOn(tool2, crack, () => Host.Trigger(tool2cold, crack));
 			Engine.Run(2.5f);
-			Assert.Equal(0f, Alpha("crack" + i + "arrow"));
+			Assert.Equal(0f, Host.Alpha("crack" + i + "arrow"));
 		}
 		Engine.Run(2f);
 		Assert.True(On("bedcrack"));
@@ -156,7 +155,7 @@ public class RoomTests
 		}
 
 		Host.Drag(machine, 0, -3, 370);
-		Assert.Equal(0f, Alpha("cracklayer"));
+		Assert.Equal(0f, Host.Alpha("cracklayer"));
 		Engine.Run(7f);
 		Assert.True(GameObject.Find("throwsound5").GetComponent<AudioSource>().isPlaying);
 		Assert.Equal(-3.71f, GameObject.Find("cupboard").transform.position.x, 3);
@@ -176,9 +175,9 @@ public class RoomTests
 
 		Host.Drag(machine, 0, -3, 100);
 		Assert.False(GameObject.Find("machinesound").GetComponent<AudioSource>().isPlaying);
-		Assert.InRange(Alpha("cracklayer"), 0.7f, 0.8f);
+		Assert.InRange(Host.Alpha("cracklayer"), 0.7f, 0.8f);
 		Host.Drag(machine, 0, -3, 270);
-		Assert.Equal(0f, Alpha("cracklayer"));
+		Assert.Equal(0f, Host.Alpha("cracklayer"));
 		Assert.Null(machine.GetComponent<Drag>());
 	}
 
@@ -299,7 +298,7 @@ public class RoomTests
 			Assert.True(tool2cold.GetComponent<BoxCollider2D>().enabled);
 			DropOn(tool2, crack, () => Host.Trigger(tool2cold, crack));
 			Engine.Run(2.5f);
-			Assert.Equal(0f, Alpha("crack" + i + "arrow"));
+			Assert.Equal(0f, Host.Alpha("crack" + i + "arrow"));
 		}
 		Engine.Run(2f);
 
@@ -309,7 +308,7 @@ public class RoomTests
 		Host.Press("gluegun");
 		Engine.Run(6.5f);
 		Assert.Equal(0f, GameObject.Find("tabcrack2").transform.localScale.x);
-		Assert.Equal(1f, Alpha("table2"));
+		Assert.Equal(1f, Host.Alpha("table2"));
 		Host.Press("bird");
 		Host.Press("chappal");
 		AssertNextLoadsRoomChoice(() => Selectroom.tvroom);

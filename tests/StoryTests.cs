@@ -3,8 +3,6 @@ using Xunit;
 
 public class StoryTests
 {
-    static float Alpha(string name) => GameObject.Find(name).GetComponent<tk2dSprite>().color.a;
-
     // StoryScn, level 1: the story scrolls 60 s, the frame and napkin slide in, then the napkin is draggable.
     static StoryScn NapkinScene()
     {
@@ -25,15 +23,15 @@ public class StoryTests
         GameObject.Find("drop1").GetComponent<ParticleSystem>().Play();
 
         Host.Drag(napkin, 0f, 0f, frames: 320);
-        Assert.Equal(0f, Alpha("tear1"));
-        Assert.Equal(0f, Alpha("tear2"));
+        Assert.Equal(0f, Host.Alpha("tear1"));
+        Assert.Equal(0f, Host.Alpha("tear2"));
         Assert.False(GameObject.Find("drop1").GetComponent<ParticleSystem>().isPlaying);
         Assert.Null(napkin.GetComponent<Drag>());
 
         Engine.Run(1f);
         Assert.Equal(6.89f, napkin.transform.position.x, 3);
         Assert.Contains("sound: yee", Host.Output);
-        Assert.Equal(1f, Alpha("next"));
+        Assert.Equal(1f, Host.Alpha("next"));
         Host.Press("next");
         Engine.Run(0.1f);
         Assert.Equal(2, Application.loadedLevel);
@@ -46,10 +44,10 @@ public class StoryTests
         GameObject napkin = GameObject.Find("napkin");
 
         Host.Drag(napkin, 5f, 5f, frames: 50);
-        Assert.Equal(1f, Alpha("tear1"));
+        Assert.Equal(1f, Host.Alpha("tear1"));
 
         Host.Drag(napkin, 0f, 0f, frames: 100);
-        Assert.Equal(0.7f, Alpha("tear1"), 2);
+        Assert.Equal(0.7f, Host.Alpha("tear1"), 2);
         Assert.Equal(3.67f, napkin.transform.position.x, 3);
         Assert.NotNull(napkin.GetComponent<Drag>());
         Host.Press("next");

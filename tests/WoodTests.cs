@@ -6,8 +6,6 @@ public class WoodTests
 {
     static GameManager Gm => GameManager.Instance;
 
-    static bool Playing(string sound) => GameObject.Find(sound).GetComponent<AudioSource>().isPlaying;
-
     static Drag DragOn(string name) => GameObject.Find(name).GetComponent<Drag>();
 
     static void AssertAt(string name, float x, float y)
@@ -39,7 +37,7 @@ public class WoodTests
         Engine.Run(0.2f);
         Land(scene, "tool3", "tooleffect");
         Assert.True(Gm.test2);
-        Assert.True(Playing("welldone"));
+        Assert.True(Host.Playing("welldone"));
         Engine.Run(1.9f);
         Assert.Equal(2, Application.loadedLevel);
         Engine.Run(0.2f);
@@ -114,8 +112,8 @@ public class WoodTests
             // The part's drop detector counts it in woodcounter1 and calls Complete.
             Gm.woodcounter1++;
             Land(s, part, "Complete");
-            Assert.True(Playing("nice"));
-            Assert.Equal(part == "treed", Playing("welldone"));
+            Assert.True(Host.Playing("nice"));
+            Assert.Equal(part == "treed", Host.Playing("welldone"));
         }
         Engine.Run(0.6f);
         AssertAt("next", 2.32f, 2.86f);
@@ -136,7 +134,7 @@ public class WoodTests
             Gm.woodcounter1++;
             Land(s, Parts[i], "Complete");
         }
-        Assert.False(Playing("welldone"));
+        Assert.False(Host.Playing("welldone"));
     }
 
     [Fact]
@@ -245,12 +243,12 @@ public class WoodTests
         Land(s, "woodtool", "woodtooleffect2");
         Engine.Run(2f);
         Assert.NotNull(DragOn("woodtool"));
-        Assert.False(Playing("welldone"));
+        Assert.False(Host.Playing("welldone"));
         Gm.test7 = true;
         Land(s, "woodtool", "woodtooleffect2");
         Engine.Run(2f);
         Assert.Null(DragOn("woodtool"));
-        Assert.True(Playing("welldone"));
+        Assert.True(Host.Playing("welldone"));
     }
 
     [Theory]
