@@ -16,13 +16,6 @@ public class ChipsFactory2Tests
 
     static bool Shown(string name) => GameObject.Find(name).transform.localPosition.x == 3.52f;
 
-    static void Path(string name, params float[] xy)
-    {
-        iTweenPath path = new GameObject(name).AddComponent<iTweenPath>();
-        path.pathName = name;
-        for (int i = 0; i < xy.Length; i += 2) path.nodes.Add(new Vector3(xy[i], xy[i + 1], 0f));
-    }
-
     /// <summary>The live objects Instantiate made (the stand-in keeps its scene list internal).</summary>
     static int Clones(string name = "") => ((System.Collections.Generic.List<GameObject>)typeof(Engine)
         .GetField("scene", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Count(go => go.name.EndsWith(name + "(Clone)"));
@@ -76,8 +69,8 @@ public class ChipsFactory2Tests
         Potato4 p = Host.Script<Potato4>();
         p.potatoes1 = Enumerable.Range(0, 8).Select(i => Hidden("aloo1_" + i)).ToArray();
         p.potatoes2 = Enumerable.Range(0, 8).Select(i => Hidden("aloo2_" + i)).ToArray();
-        Path("path1", 0f, 0f, 2f, 1f);
-        Path("path2", 2f, 1f, 6f, -2f);
+        Host.Path("path1", 0f, 0f, 2f, 1f);
+        Host.Path("path2", 2f, 1f, 6f, -2f);
         Host.Button("bag", p, "bagbtn", enabled: false);
         Host.Button("next", p, "next");
 
@@ -336,7 +329,7 @@ public class ChipsFactory2Tests
     {
         Host.Start(11);
         p = Wire(Host.Script<Potato9>());
-        Path("path1", 0f, 0f, 8f, 0f);
+        Host.Path("path1", 0f, 0f, 8f, 0f);
         Host.Button("leverbtn", p, "leverbtn");
         GameObject sealer = new GameObject("sealer");
         sealer.AddComponent<MachinePotato1>();

@@ -45,6 +45,14 @@ static class Host
 
     public static bool Playing(string sound) => GameObject.Find(sound).GetComponent<AudioSource>().isPlaying;
 
+    /// <summary>The scene's named iTween path through the points (x, y, x, y...).</summary>
+    public static void Path(string name, params float[] xy)
+    {
+        iTweenPath path = new GameObject(name).AddComponent<iTweenPath>();
+        path.pathName = name;
+        for (int i = 0; i < xy.Length; i += 2) path.nodes.Add(new Vector3(xy[i], xy[i + 1], 0f));
+    }
+
     public static void Press(string name) => GameObject.Find(name).SendMessage("OnMouseUp");
 
     public static GameObject At(string name, float x, float y)

@@ -149,9 +149,7 @@ public class WoodTests
         Host.Button("next", s, "NextBTN");
         GameObject axe = GameObject.Find("axe");
         axe.AddComponent<CollisionScript2>();
-        iTweenPath path = new GameObject("path").AddComponent<iTweenPath>();
-        path.pathName = "path1";
-        path.nodes.Add(new Vector3(2f, 0f, 0f));
+        Host.Path("path1", 2f, 0f);
 
         Engine.Run(3.1f);
         Host.Press("axebtn");
