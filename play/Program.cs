@@ -1,6 +1,7 @@
 // The start: a console host doing the engine's part. Usage: LEVEL Script [STEP...]
 // It sets the level, puts Script on a new object named after it, and for each STEP runs that many
-// seconds (a number) or sends that message to the script (a word), as its button would.
+// seconds (a number), fills a public array (field=N, before the first number) or sends that message to the
+// script (a word), as its button would.
 using System;
 using System.Globalization;
 using System.Reflection;
@@ -30,6 +31,14 @@ foreach (FieldInfo field in script.GetFields(BindingFlags.Public | BindingFlags.
 for (int i = 2; i < args.Length; i++)
 {
     if (float.TryParse(args[i], NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds)) Engine.Run(seconds);
+    else if (args[i].Contains('='))
+    {
+        // The scene's arrays: field=N gives the public GameObject array field the objects field0 … field{N-1}.
+        string[] pair = args[i].Split('=');
+        GameObject[] objects = new GameObject[int.Parse(pair[1])];
+        for (int k = 0; k < objects.Length; k++) objects[k] = GameObject.Find(pair[0] + k);
+        script.GetField(pair[0]).SetValue(component, objects);
+    }
     else host.SendMessage(args[i]);
 }
 Console.WriteLine("level now: " + Application.loadedLevel);

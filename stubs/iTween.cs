@@ -115,11 +115,11 @@ public class iTween : MonoBehaviour
         }
     }
 
-    /// <summary>The end angle taken the short way round from the start, as a turn would.</summary>
+    /// <summary>The end angle moved one whole turn toward the start when it lies more than half a turn away, as iTween takes it.</summary>
     static float Closest(float start, float end)
     {
-        float turn = ((end - start) % 360f + 540f) % 360f - 180f;
-        return start + turn;
+        if (Math.Abs(end - start) > 180f) end += end > start ? -360f : 360f;
+        return end;
     }
 
     void Update()
