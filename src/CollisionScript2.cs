@@ -173,7 +173,7 @@ public class CollisionScript2 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Not called anywhere in this file; woodcounter is never incremented here, so it stays at 0.
+	/// Called after each wood piece dropped; the fifth brings storyScene2's woodeffect.
 	/// </summary>
 	void checker2()
 	{
@@ -343,6 +343,14 @@ public class CollisionScript2 : MonoBehaviour
 				checker();
 			}	
 
+		}
+		// storyScene2's wood: each of wood1 to wood5 counts once, as the trolley's items do.
+		if(other.gameObject.name=="wood1"||other.gameObject.name=="wood2"||other.gameObject.name=="wood3"||other.gameObject.name=="wood4"||other.gameObject.name=="wood5")
+		{
+			Destroy(other.gameObject.GetComponent<Drag>());
+			Destroy(other.gameObject.GetComponent<BoxCollider2D>());
+			woodcounter++;
+			checker2();
 		}
 		if(Application.loadedLevel==3)
 		{

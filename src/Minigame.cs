@@ -94,7 +94,7 @@ public class Minigame : MonoBehaviour {
 			TimeTaken += Time.deltaTime;
 			TotalTime = (int)TotalGameTime;
 			// For example, 65 s remaining shows "1 : 05".
-			string minutes = string.Format("{0:0} : {1:00}", Mathf.Floor(TotalGameTime / 60), (TotalGameTime % 60));
+			string minutes = string.Format("{0:0} : {1:00}", Mathf.Floor(TotalGameTime / 60), Mathf.Floor(TotalGameTime % 60));
 			TotalRtime = (int)TimeTaken;
 			TimeRemaining.text = minutes;
 			// Stops once under one second and forces the "0 : 00" display. Clearing isGameStart

@@ -167,11 +167,19 @@ public class collisionWood: MonoBehaviour {
 				ballcheck ();
 			}
 		}
-		if (other.gameObject.name == "branch1") br1 ();
-		if (other.gameObject.name == "branch2") br2 ();
-		if (other.gameObject.name == "branch3") br3 ();
-		if (other.gameObject.name == "branch4") br4 ();
-		if (other.gameObject.name == "branch5") br5 ();
+		if (other.gameObject.name == "branch1") { chop (); br1 (); }
+		if (other.gameObject.name == "branch2") { chop (); br2 (); }
+		if (other.gameObject.name == "branch3") { chop (); br3 (); }
+		if (other.gameObject.name == "branch4") { chop (); br4 (); }
+		if (other.gameObject.name == "branch5") { chop (); br5 (); }
+	}
+
+	// The chop that audiostop ends and drageffect undoes, as SculptureScene's axe1 starts it.
+	void chop(){
+		Destroy (GameObject.Find ("axe").GetComponent<Drag> ());
+		GameObject.Find ("axesound").GetComponent<AudioSource> ().Play ();
+		GameObject.Find ("axeparticals").GetComponent<ParticleSystem> ().Play ();
+		iTween.RotateTo (GameObject.Find ("axe"), iTween.Hash ("z", 23.1736f, "time", 0.15f, "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
 	}
 
 	//Branch1

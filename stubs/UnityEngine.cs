@@ -94,7 +94,7 @@ namespace UnityEngine
         static void Kill(Object target)
         {
             if (target is GameObject go) go.Kill();
-            else if (target is Component c && !c.destroyed) { c.destroyed = true; c.gameObject.components.Remove(c); }
+            else if (target is Component c && !c.destroyed) { c.destroyed = true; c.gameObject.components.Remove(c); c.gameObject.gone.Add(c.GetType()); }
         }
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator body)
@@ -160,6 +160,7 @@ namespace UnityEngine
     public class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
+        internal readonly List<Type> gone = new List<Type>();
         internal bool active = true, kept;
 
         public string tag { get; set; } = "Untagged";
@@ -187,8 +188,8 @@ namespace UnityEngine
         {
             foreach (Component c in components)
                 if (c is T found) return found;
-            // An engine or plug-in component the scene would hold: a blank one. A game script: none.
-            return typeof(T).Assembly == typeof(GameObject).Assembly && !typeof(T).IsAbstract ? AddComponent<T>() : null;
+            // An engine or plug-in component the scene would hold: a blank one. A game script, or one destroyed: none.
+            return typeof(T).Assembly == typeof(GameObject).Assembly && !typeof(T).IsAbstract && !gone.Any(typeof(T).IsAssignableFrom) ? AddComponent<T>() : null;
         }
 
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));

@@ -424,6 +424,7 @@ public class ChipsFactory2Tests
             Assert.Equal(i >= 7, GameObject.Find("aloo3").GetComponent<MeshRenderer>().enabled);
             Assert.Equal(i >= 8, GameObject.Find("aloo").GetComponent<MeshRenderer>().enabled);
         }
+        Assert.Equal("0 : 59", m.TimeRemaining.text); // 59.9 s left
         Assert.Equal(8, PlayerPrefs.GetInt("gold"));
         Assert.Equal("8", GameObject.Find("gold").GetComponent<tk2dTextMesh>().text);
         Engine.Run(58f);

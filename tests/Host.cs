@@ -76,7 +76,17 @@ static class Host
         go.SendMessage("OnMouseUp");
     }
 
-    public static void Trigger(GameObject go, GameObject other) => go.SendMessage("OnTriggerEnter2D", other.GetComponent<Collider2D>());
+    /// <summary>The engine's physics: a contact only while both objects hold an enabled collider.</summary>
+    static bool Touching(GameObject go, GameObject other) =>
+        go.GetComponent<BoxCollider2D>() is { enabled: true } && other.GetComponent<BoxCollider2D>() is { enabled: true };
 
-    public static void Collide(GameObject go, GameObject other) => go.SendMessage("OnCollisionEnter2D", new Collision2D(other));
+    public static void Trigger(GameObject go, GameObject other)
+    {
+        if (Touching(go, other)) go.SendMessage("OnTriggerEnter2D", other.GetComponent<BoxCollider2D>());
+    }
+
+    public static void Collide(GameObject go, GameObject other)
+    {
+        if (Touching(go, other)) go.SendMessage("OnCollisionEnter2D", new Collision2D(other));
+    }
 }

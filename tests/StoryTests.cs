@@ -129,7 +129,8 @@ public class StoryTests
     {
         Host.Start(11); // the level storyScene2 runs on is named nowhere
         GameManager.Instance.test3 = true;
-        storyScene2 scene = Host.Script<storyScene2>();
+        Host.Script<storyScene2>();
+        GameObject drop = Host.Script<CollisionScript2>().gameObject;
         Engine.Run(5.1f);
         Assert.False(GameManager.Instance.test3);
         Assert.Equal(-0.85f, GameObject.Find("part").transform.localPosition.y);
@@ -137,8 +138,13 @@ public class StoryTests
         Engine.Run(1f);
         for (int i = 1; i <= 5; i++) Assert.NotNull(GameObject.Find("wood" + i).GetComponent<Drag>());
 
-        // The fifth piece's drop: CollisionScript2.checker2 would send this, but nothing calls it.
-        scene.gameObject.SendMessage("woodeffect");
+        // The pieces dropped where CollisionScript2 takes them: four, or one twice, do not finish.
+        for (int i = 1; i <= 4; i++) Host.Collide(drop, GameObject.Find("wood" + i));
+        Engine.Frame();
+        Host.Collide(drop, GameObject.Find("wood4"));
+        Assert.False(GameManager.Instance.test3);
+        Assert.Null(GameObject.Find("wood4").GetComponent<Drag>());
+        Host.Collide(drop, GameObject.Find("wood5"));
         Assert.Equal(0.01756275f, GameObject.Find("part").transform.localPosition.y);
         Assert.True(GameManager.Instance.test3);
         Assert.Contains("sound: welldone", Host.Output);

@@ -211,9 +211,11 @@ public class WoodTests
             // The axe hit the branch: the collision the physics would deliver.
             Host.Drag(axe, 0.5f, 0.5f);
             Host.Collide(axe, GameObject.Find("branch" + i));
+            Assert.True(Host.Playing("axesound"));
             Engine.Run(2.5f);
             Assert.Equal(i == 5, woodtoolbtn.enabled);
         }
+        Assert.Null(axe.GetComponent<Drag>());
         Assert.True(Gm.test1 && Gm.test2 && Gm.test3 && Gm.test4 && Gm.test5);
 
         Host.Press("woodtoolbtn");
