@@ -249,6 +249,7 @@ public class ChipsFactory2Tests
         Host.Button("next", p, "next");
         Host.At("lighterrect", -3f, -3f);
         GameObject bottle = Host.At("oilbottle", 5f, 0f), lighter = Host.At("lighter", 5f, 3f);
+        GameObject.Find("chipslayer").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 
         Engine.Run(1f);
         Host.Drag(bottle, 0f, 0f);

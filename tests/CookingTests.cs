@@ -147,8 +147,11 @@ public class CookingTests
 	{
 		Host.Start(6);
 		CookingScene3 fry = Host.Script<CookingScene3>();
-		GameObject spoon = Host.Script<CollisionScript2>("spoon").gameObject;
+		// The spoon scoops through "cold"; the tray's and the balls' colliders start off.
+		GameObject spoon = GameObject.Find("spoon"), cold = Host.Script<CollisionScript2>("cold").gameObject;
 		GameObject tray = Host.Script<collisionWood>("traycolder").gameObject;
+		tray.GetComponent<BoxCollider2D>().enabled = false;
+		for (int i = 1; i <= 6; i++) GameObject.Find("ball" + i).GetComponent<BoxCollider2D>().enabled = false;
 		Host.Button("stovebtn", fry, "StoveBtn");
 		for (int i = 1; i <= 6; i++) Host.Button("b" + i, fry, "ball" + i);
 		Host.Button("next", fry, "next");
@@ -170,7 +173,7 @@ public class CookingTests
 		for (int i = 1; i <= 6; i++)
 		{
 			GameObject ball = GameObject.Find("ball" + i);
-			Drop("spoon", () => Host.Collide(spoon, ball));
+			Drop("spoon", () => Host.Collide(cold, ball));
 			Assert.Same(spoon.transform, ball.transform.parent);
 			Engine.Run(0.5f);
 			Host.Collide(tray, ball);

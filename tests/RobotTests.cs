@@ -79,6 +79,7 @@ public class RobotTests
         robot.Robos3 = Objects("roboraw", 3);
         robot.Robotarrows = Objects("roboarrow", 3);
         foreach (GameObject fit in robot.Robos2) fit.SetActive(false);
+        for (int i = 1; i < 3; i++) robot.Robotarrows[i].GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
         Host.Button("next", robot, "next");
         head = new GameObject("light1");
         head.AddComponent<MachineControls>();

@@ -96,10 +96,11 @@ public class RoomTests
 		{
 			GameObject crack = Host.At("crack" + i, i, 1);
 			GameObject cement = GameObject.Find("whitelayer");
-			Assert.True(tool2cold.GetComponent<BoxCollider2D>().enabled);
 			DropOn(tool2, cement, () => Host.Trigger(tool2cold, cement));
 			DropOn(tool2, crack, () => Host.Trigger(tool2cold, crack));
+			Assert.False(tool2cold.GetComponent<BoxCollider2D>().enabled);
 			Engine.Run(2.5f);
+			Assert.Equal(i < 3, tool2cold.GetComponent<BoxCollider2D>().enabled);
 			Assert.Equal(0f, Host.Alpha("crack" + i + "arrow"));
 		}
 		Engine.Run(2f);
@@ -295,9 +296,10 @@ public class RoomTests
 		for (int i = 1; i <= 4; i++)
 		{
 			GameObject crack = Host.At("crack" + i, i, 1);
-			Assert.True(tool2cold.GetComponent<BoxCollider2D>().enabled);
 			DropOn(tool2, crack, () => Host.Trigger(tool2cold, crack));
+			Assert.False(tool2cold.GetComponent<BoxCollider2D>().enabled);
 			Engine.Run(2.5f);
+			Assert.Equal(i < 4, tool2cold.GetComponent<BoxCollider2D>().enabled);
 			Assert.Equal(0f, Host.Alpha("crack" + i + "arrow"));
 		}
 		Engine.Run(2f);

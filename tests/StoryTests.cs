@@ -60,6 +60,7 @@ public class StoryTests
     public void TheTalkingSceneSwapsTheNumberAndLoadsTheNextLevel()
     {
         Host.Start(2);
+        GameObject.Find("number2").GetComponent<tk2dTextMesh>().color = new Color(1f, 1f, 1f, 0f);
         Host.Script<StoryScn2>();
         Engine.Run(2f);
         Assert.True(GameObject.Find("mouth").GetComponent<tk2dSpriteAnimator>().Playing);

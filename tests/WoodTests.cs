@@ -47,7 +47,7 @@ public class WoodTests
     [Fact]
     public void FillingTheOutlinesPlacingTheBarsAndDrillingEndsWithNext()
     {
-        Host.Start(6);
+        Host.Start(3); // Storyscene1 with test2 loads 3
         ToolSelection s = Host.Script<ToolSelection>();
         Host.Button("next", s, "NextBTN");
         Engine.Run(4.1f);
@@ -95,7 +95,7 @@ public class WoodTests
         AssertAt("next", 2.352577f, 2.82204f);
         Host.Press("next");
         Engine.Frame();
-        Assert.Equal(7, Application.loadedLevel);
+        Assert.Equal(4, Application.loadedLevel);
     }
 
     static readonly string[] Parts = { "legd1", "legd2", "chestd", "armd1", "armd2", "handd1", "handd2", "headd", "treed" };
@@ -149,6 +149,9 @@ public class WoodTests
         Host.Button("next", s, "NextBTN");
         GameObject axe = GameObject.Find("axe");
         axe.AddComponent<CollisionScript2>();
+        // The branches open one at a time: the scene starts branch2's and branch3's colliders off.
+        GameObject.Find("branch2").GetComponent<BoxCollider2D>().enabled = false;
+        GameObject.Find("branch3").GetComponent<BoxCollider2D>().enabled = false;
         Host.Path("path1", 2f, 0f);
 
         Engine.Run(3.1f);
@@ -169,6 +172,10 @@ public class WoodTests
         {
             // The axe swung through the branch: the trigger the physics would deliver.
             Host.Drag(axe, 0.5f, 0.5f);
+            Host.Trigger(axe, GameObject.Find("branch" + (i + 1)));
+            if (i > 1) Host.Trigger(axe, GameObject.Find("branch" + (i - 1)));
+            Engine.Frame();
+            Assert.NotNull(DragOn("axe"));
             Host.Trigger(axe, GameObject.Find("branch" + i));
             Engine.Run(2.9f);
             Assert.Equal(i == 1, Gm.test2);
