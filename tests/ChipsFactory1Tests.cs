@@ -71,7 +71,7 @@ public class ChipsFactory1Tests
         Assert.False(NextShown());
         Engine.Run(0.7f);
         Assert.True(NextShown());
-        Assert.True(GameObject.Find("yee").GetComponent<AudioSource>().isPlaying);
+        Assert.True(Host.Playing("yee"));
         PressAndLoad("next");
         Assert.Equal(1, Application.loadedLevel);
     }
@@ -188,7 +188,7 @@ public class ChipsFactory1Tests
             Assert.Equal(i < 3 ? 12f : i < 7 ? 4.242593f : -8.21f, box2.transform.localPosition.x, 3);
             Assert.Equal(i == 7, NextShown());
         }
-        Assert.True(GameObject.Find("yee").GetComponent<AudioSource>().isPlaying);
+        Assert.True(Host.Playing("yee"));
         PressAndLoad("next");
         Assert.Equal(13, Application.loadedLevel);
     }

@@ -113,7 +113,7 @@ public class ChipsFactory2Tests
         BlackPotato().SendMessage("OnMouseDown");
         Host.Press("leverbtn");
         Assert.True(Potato5.gamestop);
-        Assert.False(GameObject.Find("leverbtn").GetComponent<tk2dButton>().enabled);
+        Assert.False(Host.On("leverbtn"));
         GameObject[] potatoes = Enumerable.Range(0, 15).Select(i => BlackPotato()).ToArray();
         Engine.Run(1f);
         foreach (GameObject go in potatoes.Take(14)) go.SendMessage("OnMouseDown");
@@ -211,7 +211,7 @@ public class ChipsFactory2Tests
         Assert.Equal(0f, GameObject.Find("pepperlayer").transform.localScale.x);
         Host.Press("machinebtn");
         Engine.Run(8.2f);
-        Assert.False(GameObject.Find("mixersound").GetComponent<AudioSource>().isPlaying);
+        Assert.False(Host.Playing("mixersound"));
         Assert.True(Shown("next"));
         Host.Press("next");
         Engine.Frame();
@@ -261,7 +261,7 @@ public class ChipsFactory2Tests
         Engine.Run(22.5f);
         Assert.False(GameObject.Find("5").GetComponent<MeshRenderer>().enabled);
         Assert.Equal(0f, GameObject.Find("layeroil").transform.localScale.x);
-        Assert.Equal(1f, GameObject.Find("chipslayer").GetComponent<tk2dSprite>().color.a);
+        Assert.Equal(1f, Host.Alpha("chipslayer"));
         Host.Press("on1");
         Engine.Run(5.5f);
         Assert.Equal(0f, GameObject.Find("layeroil2").transform.localScale.x);

@@ -11,7 +11,6 @@ public class CookingTests
 		Assert.True(done());
 	}
 
-	static bool On(string button) => GameObject.Find(button).GetComponent<tk2dButton>().enabled;
 
 	static bool Draggable(string name) => GameObject.Find(name).GetComponent<Drag>() != null;
 
@@ -128,7 +127,7 @@ public class CookingTests
 			// The portion lands on the tray (the drop's caller, not in src/, sets the counter and calls keema).
 			Drop("b" + i, () => { GameManager.Instance.frigdecheck = i; shape.gameObject.SendMessage("keema"); });
 		Assert.True(Host.Playing("clap"));
-		Until(() => On("b66"), 1.3f);
+		Until(() => Host.On("b66"), 1.3f);
 		for (int i = 1; i <= 6; i++)
 			for (int tap = 1; tap <= 3; tap++)
 			{
@@ -165,11 +164,11 @@ public class CookingTests
 		for (int i = 1; i <= 6; i++)
 		{
 			if (i == 6) Engine.Run(1.6f);
-			Assert.Equal(0f, GameObject.Find("ball1").GetComponent<tk2dSprite>().color.a);
+			Assert.Equal(0f, Host.Alpha("ball1"));
 			Host.Press("b" + i);
-			Assert.False(On("b" + i));
+			Assert.False(Host.On("b" + i));
 		}
-		Until(() => GameObject.Find("ball1").GetComponent<tk2dSprite>().color.a == 1f, 1.6f);
+		Until(() => Host.Alpha("ball1") == 1f, 1.6f);
 		for (int i = 1; i <= 6; i++)
 		{
 			GameObject ball = GameObject.Find("ball" + i);
@@ -197,16 +196,16 @@ public class CookingTests
 		Host.Button("next", select, "nextbtn", enabled: false);
 		GameObject.Find("spices").transform.localScale = Vector3.zero;
 
-		Until(() => On("item1"), 1.6f);
+		Until(() => Host.On("item1"), 1.6f);
 		Assert.True(Host.Playing("bellsound"));
 		for (int i = 1; i <= 12; i++)
 		{
-			if (i < 12) Assert.False(On("item" + (i + 1)));
+			if (i < 12) Assert.False(Host.On("item" + (i + 1)));
 			Host.Press("item" + i);
-			Assert.False(On("item" + i));
+			Assert.False(Host.On("item" + i));
 		}
-		Assert.False(On("next"));
-		Until(() => On("next"), 1.2f);
+		Assert.False(Host.On("next"));
+		Until(() => Host.On("next"), 1.2f);
 		Assert.Equal(1f, ScaleX("spices"));
 		Host.Press("next");
 		Engine.Frame();
@@ -215,7 +214,7 @@ public class CookingTests
 
 	static void Tap(string button)
 	{
-		Until(() => On(button), 30f);
+		Until(() => Host.On(button), 30f);
 		Host.Press(button);
 	}
 
@@ -301,17 +300,17 @@ public class CookingTests
 			shape.gameObject.SendMessage("keema");
 		}
 		Engine.Run(1.5f);
-		Assert.False(On("b11"));
+		Assert.False(Host.On("b11"));
 		GameManager.Instance.frigdecheck = 6;
 		shape.gameObject.SendMessage("keema");
-		Until(() => On("b11"), 1.3f);
+		Until(() => Host.On("b11"), 1.3f);
 
 		Host.Press("b11");
 		Host.Press("b11");
-		Assert.True(On("b11"));
+		Assert.True(Host.On("b11"));
 		Assert.Equal(0f, ScaleX("ball1"));
 		Host.Press("b11");
-		Assert.False(On("b11"));
+		Assert.False(Host.On("b11"));
 		for (int i = 2; i <= 5; i++)
 			for (int tap = 1; tap <= 3; tap++) Host.Press("b" + i + i);
 		Engine.Run(1.5f);

@@ -43,6 +43,8 @@ static class Host
 
     public static float Alpha(string name) => GameObject.Find(name).GetComponent<tk2dSprite>().color.a;
 
+    public static bool On(string button) => GameObject.Find(button).GetComponent<tk2dButton>().enabled;
+
     public static bool Playing(string sound) => GameObject.Find(sound).GetComponent<AudioSource>().isPlaying;
 
     /// <summary>The scene's named iTween path through the points (x, y, x, y...).</summary>

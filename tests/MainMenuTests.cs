@@ -18,7 +18,7 @@ public class MainMenuTests
         Engine.Run(4f);
         Assert.True(play.enabled);
         Host.Press("playbtn");
-        Assert.True(GameObject.Find("letsplay").GetComponent<AudioSource>().isPlaying);
+        Assert.True(Host.Playing("letsplay"));
         Assert.True(GameManager.Instance.test1);
         Assert.False(play.enabled);
         Engine.Run(1.7f);

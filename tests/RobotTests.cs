@@ -58,7 +58,7 @@ public class RobotTests
         Host.Press("tap1");
         Engine.Run(3f);
         Assert.Equal(1f, Host.Alpha("tap2arrow"));
-        Assert.False(GameObject.Find("next").GetComponent<tk2dButton>().enabled);
+        Assert.False(Host.On("next"));
         Assert.Equal(0f, GameObject.Find("plate").transform.position.x, 3);
     }
 
@@ -171,7 +171,7 @@ public class RobotTests
         Host.Drag(wire, 6f, 1f); // beside the slot: back home, nothing plugged
         Assert.Equal(0f, wire.transform.position.x);
         Engine.Run(2.5f);
-        Assert.False(GameObject.Find("keyboardbtn").GetComponent<tk2dButton>().enabled);
+        Assert.False(Host.On("keyboardbtn"));
         Host.Drag(wire, 3f, 1f);
         Engine.Run(2.3f);
         Assert.True(GameObject.Find("blue").GetComponent<MeshRenderer>().enabled);

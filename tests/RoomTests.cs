@@ -20,7 +20,6 @@ public class RoomTests
 	}
 
 	static bool Shown(string name) => GameObject.Find(name).GetComponent<MeshRenderer>().enabled;
-	static bool On(string button) => GameObject.Find(button).GetComponent<tk2dButton>().enabled;
 
 	static GameObject Hidden(string name, float x, float y)
 	{
@@ -66,7 +65,7 @@ public class RoomTests
 			Assert.NotNull(item.GetComponent<Drag>());
 			DropOn(item, basket, () => Host.Trigger(basket, item));
 			Engine.Run(2f);
-			Assert.Equal(i == 4, On("broombtn"));
+			Assert.Equal(i == 4, Host.On("broombtn"));
 		}
 
 		Host.Press("broombtn");
@@ -104,7 +103,7 @@ public class RoomTests
 			Assert.Equal(0f, Host.Alpha("crack" + i + "arrow"));
 		}
 		Engine.Run(2f);
-		Assert.True(On("bedcrack"));
+		Assert.True(Host.On("bedcrack"));
 
 		Host.Press("bedcrack");
 		Host.Press("gluegun");
@@ -131,7 +130,7 @@ public class RoomTests
 			Host.Press("curtinbtn");
 			Assert.Equal(expected, curtains.Single(Shown));
 		}
-		Assert.True(On("next"));
+		Assert.True(Host.On("next"));
 	}
 
 	[Fact]
@@ -158,7 +157,7 @@ public class RoomTests
 		Host.Drag(machine, 0, -3, 370);
 		Assert.Equal(0f, Host.Alpha("cracklayer"));
 		Engine.Run(7f);
-		Assert.True(GameObject.Find("throwsound5").GetComponent<AudioSource>().isPlaying);
+		Assert.True(Host.Playing("throwsound5"));
 		Assert.Equal(-3.71f, GameObject.Find("cupboard").transform.position.x, 3);
 		AssertNextLoadsRoomChoice(() => Selectroom.toyroom);
 	}
@@ -175,7 +174,7 @@ public class RoomTests
 		Engine.Run(3.5f);
 
 		Host.Drag(machine, 0, -3, 100);
-		Assert.False(GameObject.Find("machinesound").GetComponent<AudioSource>().isPlaying);
+		Assert.False(Host.Playing("machinesound"));
 		Assert.InRange(Host.Alpha("cracklayer"), 0.7f, 0.8f);
 		Host.Drag(machine, 0, -3, 270);
 		Assert.Equal(0f, Host.Alpha("cracklayer"));
@@ -214,12 +213,12 @@ public class RoomTests
 		{
 			foreach (GameObject nail in nails)
 			{
-				Assert.False(On(pass));
+				Assert.False(Host.On(pass));
 				Assert.NotNull(screwdriver.GetComponent<Drag>());
 				DropOn(screwdriver, nail, () => Host.Trigger(screwcold, nail));
 				Engine.Run(3.5f);
 			}
-			Assert.True(On(pass));
+			Assert.True(Host.On(pass));
 			if (pass != "window1") break;
 			Assert.False(Shown("nail6"));
 			Host.Press("window1");
@@ -266,7 +265,7 @@ public class RoomTests
 		Engine.Run(6f);
 		Host.Press("bar1");
 		Engine.Run(2.5f);
-		Assert.False(On("broombtn"));
+		Assert.False(Host.On("broombtn"));
 		DropOn(axe, GameObject.Find("bar2"), () => room.gameObject.SendMessage("bar2work"));
 		Engine.Run(6f);
 		Host.Press("bar2");

@@ -215,11 +215,11 @@ public class StoryTests
         Assert.Equal(0f, GameObject.Find("selection").transform.localScale.x);
         foreach (string other in Rooms)
         {
-            Assert.Equal(other == room, GameObject.Find(other).GetComponent<tk2dButton>().enabled);
+            Assert.Equal(other == room, Host.On(other));
             Assert.Equal(other == room ? 1f : 0f, GameObject.Find(other).transform.localScale.x);
         }
         Host.Press(room);
-        Assert.False(GameObject.Find(room).GetComponent<tk2dButton>().enabled);
+        Assert.False(Host.On(room));
         Engine.Run(0.1f);
         Assert.Equal(level, Application.loadedLevel);
     }
