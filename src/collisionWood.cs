@@ -18,8 +18,7 @@ public class collisionWood: MonoBehaviour {
 	int axecounter;
 
 	private void chainsawchecker(){
-		// Only exactly ten triggers the handoff; this counter is reset in Start but not changed in
-		// this class.
+		// Only exactly ten triggers the handoff; each chainsaw contact with the wood counts one.
 		if (chainsawcounter==10) {
 			Destroy (GameObject.Find("chainsaw").GetComponent<Drag>());
 			GameObject.Find ("SculptureScene").GetComponent<SculptureScene> ().chainsaweffect2 ();
@@ -172,6 +171,7 @@ public class collisionWood: MonoBehaviour {
 		if (other.gameObject.name == "branch3") { chop (); br3 (); }
 		if (other.gameObject.name == "branch4") { chop (); br4 (); }
 		if (other.gameObject.name == "branch5") { chop (); br5 (); }
+		if (other.gameObject.name == "chainsaw") { chainsawcounter++; chainsawchecker (); }
 	}
 
 	// The chop that audiostop ends and drageffect undoes, as SculptureScene's axe1 starts it.

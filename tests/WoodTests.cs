@@ -185,8 +185,19 @@ public class WoodTests
 
         Host.Press("chainsawbtn");
         Engine.Run(0.6f);
-        Land(s, "chainsaw", "chainsaweffect2");
-        Engine.Run(1.1f);
+        // The chainsaw cuts the wood that holds collisionWood: ten contacts end the stage.
+        GameObject wood = new GameObject("wood");
+        wood.AddComponent<collisionWood>();
+        Engine.Frame();
+        GameObject chainsaw = GameObject.Find("chainsaw");
+        for (int i = 1; i <= 10; i++)
+        {
+            Assert.NotNull(DragOn("chainsaw"));
+            Host.Collide(wood, chainsaw);
+            Engine.Run(1.1f);
+            Assert.Equal(i == 10, woodtoolbtn.enabled);
+        }
+        Assert.Null(DragOn("chainsaw"));
         Assert.True(woodtoolbtn.enabled);
         Host.Press("woodtoolbtn");
         Engine.Run(0.6f);
