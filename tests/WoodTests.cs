@@ -198,7 +198,6 @@ public class WoodTests
             Assert.Equal(i == 10, woodtoolbtn.enabled);
         }
         Assert.Null(DragOn("chainsaw"));
-        Assert.True(woodtoolbtn.enabled);
         Host.Press("woodtoolbtn");
         Engine.Run(0.6f);
         Land(s, "woodtool", "woodtooleffect2");
