@@ -47,11 +47,11 @@ public class CarGame : MonoBehaviour
 	public void up()
 	{
 		// Lane changes snap the player to fixed local positions; up and down differ only in y.
-		GameObject.Find("player").transform.localPosition = new Vector2(2.26f,-2.1f);
+		GameObject.Find("player").transform.localPosition = new Vector2(2.26f,-0.27f);
 	}
 	public void down()
 	{
-		GameObject.Find("player").transform.localPosition = new Vector2(2.26f,-0.27f);
+		GameObject.Find("player").transform.localPosition = new Vector2(2.26f,-2.1f);
 	}
 	public void btnsOff()
 	{

@@ -130,11 +130,17 @@ public class CookingScene2 : MonoBehaviour {
 	
 	void btnEnable(){
 		
+		iTween.Stop(GameObject.Find("b1"));
 		GameObject.Find("b1").transform.localScale = new Vector2(0,0);
+		iTween.Stop(GameObject.Find("b2"));
 		GameObject.Find("b2").transform.localScale = new Vector2(0,0);
+		iTween.Stop(GameObject.Find("b3"));
 		GameObject.Find("b3").transform.localScale = new Vector2(0,0);
+		iTween.Stop(GameObject.Find("b4"));
 		GameObject.Find("b4").transform.localScale = new Vector2(0,0);
+		iTween.Stop(GameObject.Find("b5"));
 		GameObject.Find("b5").transform.localScale = new Vector2(0,0);
+		iTween.Stop(GameObject.Find("b6"));
 		GameObject.Find("b6").transform.localScale = new Vector2(0,0);
 	}
 	

@@ -1140,16 +1140,17 @@ public class KitchenScene : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Reschedules itself every 0.03 s for as long as this component lives. Each run adds 0.005
+	/// Reschedules itself every 0.03 s until stirereffect2 cancels it. Each run adds 0.005
 	/// alpha to the masala layer and takes the same from the paste and chicken. Starting at 0,
-	/// alpha passes 0.95 after 190 runs, about 5.7 s. After that only the sound call repeats. The
+	/// alpha passes 0.95 after 190 runs, about 5.7 s. After that only the sound check repeats. The
 	/// colour is rebuilt as white, so any tint on these sprites is lost.
 	/// </summary>
 	void mixmasalalayer ()
 	{
-		// Play is called on every run. An AudioSource that is already playing restarts from the
-		// start each time.
-		GameObject.Find ("mixfoodsound").GetComponent<AudioSource> ().Play ();
+		// Play only when the sound is not already playing, or it would restart on every run.
+		if (GameObject.Find ("mixfoodsound").GetComponent<AudioSource> ().isPlaying == false) {
+			GameObject.Find ("mixfoodsound").GetComponent<AudioSource> ().Play ();
+		}
 		
 		if (GameObject.Find ("masalameatlayer").GetComponent<tk2dSprite> ().color.a < 0.95f) {
 			GameObject.Find ("masalameatlayer").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, GameObject.Find ("masalameatlayer").GetComponent<tk2dSprite> ().color.a + 0.005f);
@@ -1162,6 +1163,7 @@ public class KitchenScene : MonoBehaviour
 	}
 	void stirereffect2 ()
 	{
+		CancelInvoke ("mixmasalalayer");
 		iTween.Stop (GameObject.Find ("stirer"));
 		
 		GameObject.Find ("stirer").transform.localPosition = new Vector2 (-0.88f, 0.89f);

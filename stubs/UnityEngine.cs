@@ -89,6 +89,9 @@ namespace UnityEngine
         internal static void Invoke(MonoBehaviour owner, string method, float delay) =>
             invokes.Add((owner, method, now + delay));
 
+        internal static void CancelInvoke(MonoBehaviour owner, string method) =>
+            invokes.RemoveAll(i => i.owner == owner && i.method == method);
+
         internal static void ScheduleDestroy(Object target, float delay) => destroys.Add((target, now + delay));
 
         static void Kill(Object target)
@@ -270,6 +273,7 @@ namespace UnityEngine
         internal bool startPending;
 
         public void Invoke(string methodName, float time) => Engine.Invoke(this, methodName, time);
+        public void CancelInvoke(string methodName) => Engine.CancelInvoke(this, methodName);
         public Coroutine StartCoroutine(string methodName) => StartCoroutine((IEnumerator)Engine.Call(this, methodName));
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
     }

@@ -128,6 +128,9 @@ public class CookingTests
 			Drop("b" + i, () => { GameManager.Instance.frigdecheck = i; shape.gameObject.SendMessage("keema"); });
 		Assert.True(Host.Playing("clap"));
 		Until(() => Host.On("b66"), 1.3f);
+		// The dragged portions stay hidden: their pulse no longer rewrites the scale.
+		Engine.Run(0.5f);
+		for (int i = 1; i <= 6; i++) Assert.Equal(0f, ScaleX("b" + i));
 		for (int i = 1; i <= 6; i++)
 			for (int tap = 1; tap <= 3; tap++)
 			{
@@ -267,6 +270,10 @@ public class CookingTests
 		Tap("chillipepparbtn");
 		spoon("chillipepparbtn");
 		Until(() => Draggable("yogurtbtn"), 30f);
+		// The stir's sound started once (after the mixer's) and stopped with the stir.
+		Engine.Frame();
+		Assert.False(Host.Playing("mixfoodsound"));
+		Assert.Equal(2, Host.Output.Split("sound: mixfoodsound").Length - 1);
 		land("yogurtbtn", "yogurteffect");
 		Until(() => Draggable("currypowderbtn"), 30f);
 		land("currypowderbtn", "currypowdereffect");

@@ -272,10 +272,11 @@ public class StoryTests
         Assert.NotSame(game.collect50coins, GameObject.Find("collect50coins"));
         Assert.True(GameObject.Find("playertire1").GetComponent<AutoMoveAndRotate>().enabled);
         Assert.True(GameObject.Find("playertire2").GetComponent<AutoMoveAndRotate>().enabled);
+        // Up takes the upper lane, down the lower one.
         Host.Press("up");
-        Assert.Equal(-2.1f, GameObject.Find("player").transform.localPosition.y);
-        Host.Press("down");
         Assert.Equal(-0.27f, GameObject.Find("player").transform.localPosition.y);
+        Host.Press("down");
+        Assert.Equal(-2.1f, GameObject.Find("player").transform.localPosition.y);
 
         for (int i = 1; i <= 50; i++) Host.Collide(sensor, Tagged("coin"));
         Assert.Equal("50", GameObject.Find("number").GetComponent<tk2dTextMesh>().text);
