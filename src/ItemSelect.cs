@@ -16,7 +16,7 @@ public class ItemSelect : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("item2"), iTween.Hash("x", -1.221985f, "delay", .4f, "time", .3f, "islocal", true, "easetype", iTween.EaseType.easeOutBack, "looptype", iTween.LoopType.none));
 		iTween.MoveTo(GameObject.Find("item3"), iTween.Hash("x", -1.228426f, "delay", .6f, "time", .3f, "islocal", true, "easetype", iTween.EaseType.easeOutBack, "looptype", iTween.LoopType.none));
 		iTween.MoveTo(GameObject.Find("item4"), iTween.Hash("x", -1.228426f, "delay", .8f, "time", .3f, "islocal", true, "easetype", iTween.EaseType.easeOutBack, "looptype", iTween.LoopType.none));
-		iTween.MoveTo(GameObject.Find("item5"), iTween.Hash("x", -1.196218f, "delay", .1f, "time", .3f, "islocal", true, "easetype", iTween.EaseType.easeOutBack, "looptype", iTween.LoopType.none));
+		iTween.MoveTo(GameObject.Find("item5"), iTween.Hash("x", -1.196218f, "delay", 1f, "time", .3f, "islocal", true, "easetype", iTween.EaseType.easeOutBack, "looptype", iTween.LoopType.none));
 		iTween.MoveTo(GameObject.Find("item6"), iTween.Hash("x", -1.176894f, "delay", 1.2f, "time", .3f, "islocal", true, "easetype", iTween.EaseType.easeOutBack, "looptype", iTween.LoopType.none));
 		iTween.MoveTo(GameObject.Find("item7"), iTween.Hash("x", 1.087342f, "delay", .2f, "time", .3f, "islocal", true, "easetype", iTween.EaseType.easeOutBack, "looptype", iTween.LoopType.none));
 		iTween.MoveTo(GameObject.Find("item8"), iTween.Hash("x", 1.087342f, "delay", .4f, "time", .3f, "islocal", true, "easetype", iTween.EaseType.easeOutBack, "looptype", iTween.LoopType.none));

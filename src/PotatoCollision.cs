@@ -7,6 +7,8 @@ using UnityEngine;
 public class PotatoCollision : MonoBehaviour {
 
 	private int counter;
+	// The packets shown so far: each fall's packetEffect shows the next slot, in landing order.
+	private int packetcounter;
 
 	// Use this for initialization
 	void Start () {
@@ -68,9 +70,8 @@ public class PotatoCollision : MonoBehaviour {
 				// below moves in world coordinates.
 				other.gameObject.transform.parent = null;
 				other.transform.localPosition = new Vector2(4.242593f,0.5074447f);
-				// counter is incremented below before this tween completes after 0.7 s (0.2 s
-				// delay plus 0.5 s fall), so packetEffect's counter-1 points at this drop. The
-				// first drop shows packets2[0].
+				// The packet lands after 0.7 s (0.2 s delay plus 0.5 s fall); packetEffect then shows
+				// the next of packets2, so two drops within 0.7 s fill two slots.
 				iTween.MoveTo(other.gameObject,iTween.Hash("x",4.242593f,"y",-1.86f,"delay",.2f,"time",.5f,"islocal",true,"easetype",iTween.EaseType.easeInCubic,"looptype",iTween.LoopType.none,"oncomplete","packetEffect","oncompletetarget",gameObject));
 				iTween.RotateTo(other.gameObject,iTween.Hash("z",-1500f,"delay",.1f,"time",.3f,"islocal",true,"easetype",iTween.EaseType.easeOutQuad,"looptype",iTween.LoopType.none));
 				// Destroys the packet at 2.5 s, after the 0.7 s fall and its callback have run.
@@ -87,7 +88,7 @@ public class PotatoCollision : MonoBehaviour {
 	}
 
 	void packetEffect(){
-		GameObject.Find("Potato10").GetComponent<Potato10>().packets2[counter-1].SetActive(true);
+		GameObject.Find("Potato10").GetComponent<Potato10>().packets2[packetcounter++].SetActive(true);
 	}
 
 	// Update is called once per frame

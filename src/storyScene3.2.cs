@@ -38,7 +38,7 @@ public class storyScene3 : MonoBehaviour {
 		iTween.ScaleTo (GameObject.Find ("wood1"), iTween.Hash ("x", 0.45f, "y", 0.45f , "time", 0.5f, "easetype", iTween.EaseType.easeOutElastic, "looptype", iTween.LoopType.pingPong));
 		iTween.ScaleTo (GameObject.Find ("wood2"), iTween.Hash ("x", 0.55f, "y", 0.55f , "time", 0.5f, "easetype", iTween.EaseType.easeOutElastic, "looptype", iTween.LoopType.pingPong));
 		iTween.ScaleTo (GameObject.Find ("wood3"), iTween.Hash ("x", 0.55f, "y", 0.55f , "time", 0.5f, "easetype", iTween.EaseType.easeOutElastic, "looptype", iTween.LoopType.pingPong));
-		iTween.ScaleTo (GameObject.Find ("wood4"), iTween.Hash ("x", 0.5f, "y", 0.55f , "time", 0.5f, "easetype", iTween.EaseType.easeOutElastic, "looptype", iTween.LoopType.pingPong));
+		iTween.ScaleTo (GameObject.Find ("wood4"), iTween.Hash ("x", 0.55f, "y", 0.55f , "time", 0.5f, "easetype", iTween.EaseType.easeOutElastic, "looptype", iTween.LoopType.pingPong));
 		iTween.ScaleTo (GameObject.Find ("wood5"), iTween.Hash ("x", 0.55f, "y", 0.55f , "time", 0.5f, "easetype", iTween.EaseType.easeOutElastic, "looptype", iTween.LoopType.pingPong));
 	}
 
