@@ -5,8 +5,6 @@ using UnityEngine;
 /// </summary>
 public class ChipsPacket : MonoBehaviour {
 
-	public ChipsPacket () {}
-
 
 
 	void Start () {

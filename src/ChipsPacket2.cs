@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class ChipsPacket2 : MonoBehaviour {
 
-	public ChipsPacket2 () {}
-
 
 	
 	void Start () {

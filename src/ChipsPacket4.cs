@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class ChipsPacket4 : MonoBehaviour {
 
-	public ChipsPacket4 () {}
-
 
 	void Start () {
 

@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class MachineBlackPotato : MonoBehaviour {
 
-  public MachineBlackPotato () {}
-
 
 	void Start () {
 

@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class MachinePotato2 : MonoBehaviour {
 
-  public MachinePotato2 () {}
-
 
 	
 	void Start () {

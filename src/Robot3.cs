@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections;
-#pragma warning disable 219
-#pragma warning disable 168
 /// <summary>
 /// Drives the whole scene from one tap count. Eleven taps grow eleven layers: three valves in turn,
 /// with the plate moving after taps 3, 6 and 9. The last stage has only two taps (10 and 11).
