@@ -217,7 +217,7 @@ public class CollisionScript2 : MonoBehaviour
 	
 								other.gameObject.transform.localScale = new Vector2 (0.7f,0.7f);
 
-						((tk2dSprite)other.gameObject.GetComponent<tk2dSprite> ()).transform.parent = GameObject.Find ("trolly").transform;
+						other.gameObject.GetComponent<tk2dSprite> ().transform.parent = GameObject.Find ("trolly").transform;
 								GameObject.Find ("arrow").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 0);
 				
 				}	 
@@ -234,7 +234,7 @@ public class CollisionScript2 : MonoBehaviour
 				
 								other.gameObject.transform.localScale = new Vector2 (0.7f,0.7f);
 
-						((tk2dSprite)other.gameObject.GetComponent<tk2dSprite> ()).transform.parent = GameObject.Find ("trolly").transform;
+						other.gameObject.GetComponent<tk2dSprite> ().transform.parent = GameObject.Find ("trolly").transform;
 						GameObject.Find("arrow").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
 				}	
 				if(toolcounter==3) {
@@ -253,7 +253,7 @@ public class CollisionScript2 : MonoBehaviour
 			
 								other.gameObject.transform.localScale = new Vector2 (0.7f,0.7f);
 
-						((tk2dSprite)other.gameObject.GetComponent<tk2dSprite> ()).transform.parent = GameObject.Find ("trolly").transform;
+						other.gameObject.GetComponent<tk2dSprite> ().transform.parent = GameObject.Find ("trolly").transform;
 						GameObject.Find("arrow").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
 						// The arrow stops bouncing here because the next guide arrow comes from
 						// animationgirl2.
@@ -272,7 +272,7 @@ public class CollisionScript2 : MonoBehaviour
 				
 								other.gameObject.transform.localScale = new Vector2 (0.7f,0.7f);
 
-						((tk2dSprite)other.gameObject.GetComponent<tk2dSprite> ()).transform.parent = GameObject.Find ("trolly").transform;
+						other.gameObject.GetComponent<tk2dSprite> ().transform.parent = GameObject.Find ("trolly").transform;
 						GameObject.Find("arrow").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
 				}
 
@@ -288,7 +288,7 @@ public class CollisionScript2 : MonoBehaviour
 				
 								other.gameObject.transform.localScale = new Vector2 (0.7f,0.7f);
 
-						((tk2dSprite)other.gameObject.GetComponent<tk2dSprite> ()).transform.parent = GameObject.Find ("trolly").transform;
+						other.gameObject.GetComponent<tk2dSprite> ().transform.parent = GameObject.Find ("trolly").transform;
 						GameObject.Find("arrow").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
 				}
 				
@@ -304,7 +304,7 @@ public class CollisionScript2 : MonoBehaviour
 				
 								other.gameObject.transform.localScale = new Vector2 (0.7f,0.7f);
 
-						((tk2dSprite)other.gameObject.GetComponent<tk2dSprite> ()).transform.parent = GameObject.Find ("trolly").transform;
+						other.gameObject.GetComponent<tk2dSprite> ().transform.parent = GameObject.Find ("trolly").transform;
 						GameObject.Find("arrow").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
 				}
 
@@ -320,7 +320,7 @@ public class CollisionScript2 : MonoBehaviour
 				
 								other.gameObject.transform.localScale = new Vector2 (0.7f,0.7f);
 
-						((tk2dSprite)other.gameObject.GetComponent<tk2dSprite> ()).transform.parent = GameObject.Find ("trolly").transform;
+						other.gameObject.GetComponent<tk2dSprite> ().transform.parent = GameObject.Find ("trolly").transform;
 						GameObject.Find("arrow").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
 				}
 
@@ -336,7 +336,7 @@ public class CollisionScript2 : MonoBehaviour
 				
 								other.gameObject.transform.localScale = new Vector2 (0.7f,0.7f);
 
-						((tk2dSprite)other.gameObject.GetComponent<tk2dSprite> ()).transform.parent = GameObject.Find ("trolly").transform;
+						other.gameObject.GetComponent<tk2dSprite> ().transform.parent = GameObject.Find ("trolly").transform;
 						GameObject.Find("arrow").GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
 				}
 				// Called after every drop, but it acts only when the count is exactly 8.
@@ -430,7 +430,7 @@ public class CollisionScript2 : MonoBehaviour
 					// Stops the scoop's own tween so the move below is not fought by it.
 					iTween.Stop(GameObject.Find("ball1"));
 					GameObject.Find("ball1").transform.localScale=new Vector2(0.8f,0.8f);
-					((tk2dSprite)GameObject.Find("ball1").GetComponent<tk2dSprite> ()).transform.parent = GameObject.Find ("spoon").transform;
+					GameObject.Find("ball1").GetComponent<tk2dSprite> ().transform.parent = GameObject.Find ("spoon").transform;
 					// islocal moves the scoop in the spoon's space, so every ball ends at the same
 					// spot on the spoon.
 					iTween.MoveTo(GameObject.Find("ball1"), iTween.Hash("x", -0.3529403f, "y", -0.6443057f,"time",0.5f, "islocal", true, "easeType", iTween.EaseType.linear));
@@ -442,7 +442,7 @@ public class CollisionScript2 : MonoBehaviour
 				GameObject.Find("cold").GetComponent<BoxCollider2D>().enabled=false;
 				iTween.Stop(GameObject.Find("ball2"));
 				GameObject.Find("ball2").transform.localScale=new Vector2(0.8f,0.8f);
-					((tk2dSprite)GameObject.Find("ball2").GetComponent<tk2dSprite> ()).transform.parent = GameObject.Find ("spoon").transform;
+					GameObject.Find("ball2").GetComponent<tk2dSprite> ().transform.parent = GameObject.Find ("spoon").transform;
 					iTween.MoveTo(GameObject.Find("ball2"), iTween.Hash("x", -0.3529403f, "y", -0.6443057f,"time",0.5f, "islocal", true, "easeType", iTween.EaseType.linear));
 				GameObject.Find("traycolder").GetComponent<BoxCollider2D>().enabled=true;
 			}
@@ -451,7 +451,7 @@ public class CollisionScript2 : MonoBehaviour
 				GameObject.Find("cold").GetComponent<BoxCollider2D>().enabled=false;
 					iTween.Stop(GameObject.Find("ball3"));
 					GameObject.Find("ball3").transform.localScale=new Vector2(0.8f,0.8f);
-					((tk2dSprite)GameObject.Find("ball3").GetComponent<tk2dSprite> ()).transform.parent = GameObject.Find ("spoon").transform;
+					GameObject.Find("ball3").GetComponent<tk2dSprite> ().transform.parent = GameObject.Find ("spoon").transform;
 					iTween.MoveTo(GameObject.Find("ball3"), iTween.Hash("x", -0.3529403f, "y", -0.6443057f,"time",0.5f, "islocal", true, "easeType", iTween.EaseType.linear));
 				GameObject.Find("traycolder").GetComponent<BoxCollider2D>().enabled=true;
 			}
@@ -460,7 +460,7 @@ public class CollisionScript2 : MonoBehaviour
 				GameObject.Find("cold").GetComponent<BoxCollider2D>().enabled=false;
 					iTween.Stop(GameObject.Find("ball4"));
 					GameObject.Find("ball4").transform.localScale=new Vector2(0.8f,0.8f);
-					((tk2dSprite)GameObject.Find("ball4").GetComponent<tk2dSprite> ()).transform.parent = GameObject.Find ("spoon").transform;
+					GameObject.Find("ball4").GetComponent<tk2dSprite> ().transform.parent = GameObject.Find ("spoon").transform;
 					iTween.MoveTo(GameObject.Find("ball4"), iTween.Hash("x", -0.3529403f, "y", -0.6443057f,"time",0.5f, "islocal", true, "easeType", iTween.EaseType.linear));
 				GameObject.Find("traycolder").GetComponent<BoxCollider2D>().enabled=true;
 			}
@@ -469,7 +469,7 @@ public class CollisionScript2 : MonoBehaviour
 				GameObject.Find("cold").GetComponent<BoxCollider2D>().enabled=false;
 					iTween.Stop(GameObject.Find("ball5"));
 					GameObject.Find("ball5").transform.localScale=new Vector2(0.8f,0.8f);
-					((tk2dSprite)GameObject.Find("ball5").GetComponent<tk2dSprite> ()).transform.parent = GameObject.Find ("spoon").transform;
+					GameObject.Find("ball5").GetComponent<tk2dSprite> ().transform.parent = GameObject.Find ("spoon").transform;
 					iTween.MoveTo(GameObject.Find("ball5"), iTween.Hash("x", -0.3529403f, "y", -0.6443057f,"time",0.5f, "islocal", true, "easeType", iTween.EaseType.linear));
 				GameObject.Find("traycolder").GetComponent<BoxCollider2D>().enabled=true;
 			}
@@ -478,7 +478,7 @@ public class CollisionScript2 : MonoBehaviour
 				GameObject.Find("cold").GetComponent<BoxCollider2D>().enabled=false;
 					iTween.Stop(GameObject.Find("ball6"));
 					GameObject.Find("ball6").transform.localScale=new Vector2(0.8f,0.8f);
-					((tk2dSprite)GameObject.Find("ball6").GetComponent<tk2dSprite> ()).transform.parent = GameObject.Find ("spoon").transform;
+					GameObject.Find("ball6").GetComponent<tk2dSprite> ().transform.parent = GameObject.Find ("spoon").transform;
 					iTween.MoveTo(GameObject.Find("ball6"), iTween.Hash("x", -0.3529403f, "y", -0.6443057f,"time",0.5f, "islocal", true, "easeType", iTween.EaseType.linear));
 				GameObject.Find("traycolder").GetComponent<BoxCollider2D>().enabled=true;
 			}

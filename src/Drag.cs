@@ -55,7 +55,7 @@ public class Drag : MonoBehaviour {
        
         // This must be captured before any drag moves the object, because OnMouseUp restores
         // exactly this value.
-        setPosOnUP = (Vector2)gameObject.transform.position;
+        setPosOnUP = gameObject.transform.position;
         GameObject.Find("funnysound2").GetComponent<AudioSource>().Play();
 		if (Application.loadedLevel == 2) 
 		{
@@ -151,7 +151,7 @@ public class Drag : MonoBehaviour {
 			{
 				// In scene 16 the bag slides only horizontally, with y fixed at -2.273. Any object
 				// other than "bag" in that scene is not moved.
-				GameObject.Find ("bag").transform.position = new Vector2 (_endPos.x , (float)-2.273);
+				GameObject.Find ("bag").transform.position = new Vector2 (_endPos.x , -2.273f);
 
 			}
 		}

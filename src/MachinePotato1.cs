@@ -22,7 +22,7 @@ public class MachinePotato1 : MonoBehaviour {
 
 			// Rolls 1 and 4 spawn potato4, and rolls 2 and 3 spawn potato2. While Potato5.gamestop
 			// is true, each also adds a second potato (potato3 or potato1).
-			potatono = Random.Range(1, 5);;
+			potatono = Random.Range(1, 5);
 
 			if(potatono == 1){
 				GameObject potato = Instantiate(Resources.Load("potato4",typeof(GameObject))) as GameObject;

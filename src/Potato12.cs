@@ -52,7 +52,7 @@ public class Potato12 : MonoBehaviour {
 		GameObject.Find("tire2").GetComponent<AutoMoveAndRotate>().rotateDegreesPerSecond.value = new Vector3(0,0,100);
         // 0.7 s matches the 0.7 s delay of the tween below, so the tires start turning only when
         // the machine does.
-        Invoke("tiremove", 1f*0.7f);
+        Invoke("tiremove", 0.7f);
 		iTween.MoveTo(GameObject.Find("machine"),iTween.Hash("x",-2.55f,"y",-0.756f,"delay",0.7f,"time",4.0f,"islocal",true,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.none,"oncomplete","partEffect3","oncompletetarget",gameObject));
 	}
 	void tiremove(){

@@ -24,7 +24,7 @@ public class carcollison : MonoBehaviour {
 
 			// Scaling the parent to zero hides the whole car without destroying it, so this script
 			// stays alive for the Invoke below.
-			gameObject.transform.parent.gameObject.transform.localScale = new Vector2 (0, 0);
+			transform.parent.localScale = new Vector2 (0, 0);
 			
 			GameObject.Find ("CarScene").GetComponent<CarGame> ().btnsOff ();
 			GameObject.Find ("CarScene").GetComponent<CarGame> ().lose.SetActive (true);
