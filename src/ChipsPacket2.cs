@@ -11,11 +11,11 @@ public class ChipsPacket2 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Taps count only while Potato9.gamestop is true.
+	/// Taps count only while Potato9.gamerunning is true.
 	/// </summary>
 	void OnMouseDown(){
 
-		if(Potato9.gamestop){
+		if(Potato9.gamerunning){
 		GameObject.Find ("dropsound").GetComponent<AudioSource> ().Play ();
 		
 		Handheld.Vibrate();

@@ -128,7 +128,7 @@ public class CookingScene2 : MonoBehaviour {
 		
 	}
 	
-	void btnEnable(){
+	void hidePortions(){
 		
 		iTween.Stop(GameObject.Find("b1"));
 		GameObject.Find("b1").transform.localScale = new Vector2(0,0);
@@ -220,7 +220,7 @@ public class CookingScene2 : MonoBehaviour {
 	/// </summary>
 	void keema3(){
 		
-		btnEnable();
+		hidePortions();
 		keemaballs2();
 		
 	}

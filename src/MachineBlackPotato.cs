@@ -11,12 +11,12 @@ public class MachineBlackPotato : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Taps count only while Potato5.gamestop is true. The potato falls to local y -5.64 while
+	/// Taps count only while Potato5.gamerunning is true. The potato falls to local y -5.64 while
 	/// spinning, then destroys itself.
 	/// </summary>
 	void OnMouseDown(){
 		
-		if(Potato5.gamestop){
+		if(Potato5.gamerunning){
 			
 			GameObject.Find ("dropsound").GetComponent<AudioSource> ().Play ();
 			

@@ -20,7 +20,7 @@ public class MachinePotato1 : MonoBehaviour {
 		if (other.transform.name == "p1collider") {
 
 
-			// Rolls 1 and 4 spawn potato4, and rolls 2 and 3 spawn potato2. While Potato5.gamestop
+			// Rolls 1 and 4 spawn potato4, and rolls 2 and 3 spawn potato2. While Potato5.gamerunning
 			// is true, each also adds a second potato (potato3 or potato1).
 			potatono = Random.Range(1, 5);
 
@@ -30,7 +30,7 @@ public class MachinePotato1 : MonoBehaviour {
 				// position.
 				potato.transform.localPosition = gameObject.transform.localPosition;
 
-				if (Potato5.gamestop) {
+				if (Potato5.gamerunning) {
 						GameObject potato2 = Instantiate (Resources.Load ("potato3", typeof(GameObject))) as GameObject;
 				}
 
@@ -39,7 +39,7 @@ public class MachinePotato1 : MonoBehaviour {
 			if(potatono == 2){
 				GameObject potato = Instantiate(Resources.Load("potato2",typeof(GameObject))) as GameObject;
 				potato.transform.localPosition = gameObject.transform.localPosition;
-				if (Potato5.gamestop) {
+				if (Potato5.gamerunning) {
 					GameObject potato2 = Instantiate (Resources.Load ("potato1", typeof(GameObject))) as GameObject;
 				}
 			}
@@ -47,7 +47,7 @@ public class MachinePotato1 : MonoBehaviour {
 			if(potatono == 3){
 				GameObject potato = Instantiate(Resources.Load("potato2",typeof(GameObject))) as GameObject;
 				potato.transform.localPosition = gameObject.transform.localPosition;
-				if (Potato5.gamestop) {
+				if (Potato5.gamerunning) {
 					GameObject potato2 = Instantiate (Resources.Load ("potato1", typeof(GameObject))) as GameObject;
 				}
 			}
@@ -55,7 +55,7 @@ public class MachinePotato1 : MonoBehaviour {
 			if(potatono ==4){
 				GameObject potato = Instantiate(Resources.Load("potato4",typeof(GameObject))) as GameObject;
 				potato.transform.localPosition = gameObject.transform.localPosition;
-				if (Potato5.gamestop) {
+				if (Potato5.gamerunning) {
 					GameObject potato2 = Instantiate (Resources.Load ("potato3", typeof(GameObject))) as GameObject;
 				}
 			}
@@ -63,7 +63,7 @@ public class MachinePotato1 : MonoBehaviour {
 			if(potatono == 5){
 				GameObject potato = Instantiate(Resources.Load("potato2",typeof(GameObject))) as GameObject;
 				potato.transform.localPosition = gameObject.transform.localPosition;
-				if (Potato5.gamestop) {
+				if (Potato5.gamerunning) {
 					GameObject potato2 = Instantiate (Resources.Load ("potato1", typeof(GameObject))) as GameObject;
 				}
 			}

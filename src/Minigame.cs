@@ -94,9 +94,9 @@ public class Minigame : MonoBehaviour {
 			TimeTaken += Time.deltaTime;
 			TotalTime = (int)TotalGameTime;
 			// For example, 65 s remaining shows "1 : 05".
-			string minutes = string.Format("{0:0} : {1:00}", Mathf.Floor(TotalGameTime / 60), Mathf.Floor(TotalGameTime % 60));
+			string timeText = string.Format("{0:0} : {1:00}", Mathf.Floor(TotalGameTime / 60), Mathf.Floor(TotalGameTime % 60));
 			TotalRtime = (int)TimeTaken;
-			TimeRemaining.text = minutes;
+			TimeRemaining.text = timeText;
 			// Stops once under one second and forces the "0 : 00" display. Clearing isGameStart
 			// makes scene 6 load only once.
 			if (TotalGameTime < 1f)

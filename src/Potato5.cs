@@ -8,7 +8,7 @@ public class Potato5 : MonoBehaviour {
 
 	private int blackpotatocounter;
 	/// <summary>
-	/// Static, so it survives a scene reload. Start resets it and gamestop each time the level
+	/// Static, so it survives a scene reload. Start resets it and gamerunning each time the level
 	/// loads.
 	/// </summary>
 	public static int lifecounter=0;
@@ -27,7 +27,7 @@ public class Potato5 : MonoBehaviour {
 	/// <summary>
 	/// True while the machine runs. Both counters change only while it is set.
 	/// </summary>
-	public static bool gamestop;
+	public static bool gamerunning;
 	
 	// Use this for initialization
 	void Start () {
@@ -37,7 +37,7 @@ public class Potato5 : MonoBehaviour {
 		blackpotatocounter = 15;
 		lifecounter = 3;
 		
-		gamestop = false;
+		gamerunning = false;
 		
 	}
 	void leverbtn(){
@@ -55,7 +55,7 @@ public class Potato5 : MonoBehaviour {
 		
 		GameObject.Find("machinearrow").GetComponent<MeshRenderer>().enabled = false;
 		
-		gamestop = true;
+		gamerunning = true;
 		
 		wheel1.GetComponent<AutoMoveAndRotate>().enabled = true;
 		wheel2.GetComponent<AutoMoveAndRotate>().enabled = true;
@@ -84,7 +84,7 @@ public class Potato5 : MonoBehaviour {
 	}
 	public void BlackPotatoes(){
 		
-		if(gamestop){
+		if(gamerunning){
 			blackpotatocounter --;
 			
 			GameObject.Find("left").GetComponent<tk2dTextMesh>().text = blackpotatocounter.ToString();
@@ -92,7 +92,7 @@ public class Potato5 : MonoBehaviour {
 		
 		if(blackpotatocounter == 0){
 			
-			gamestop = false;
+			gamerunning = false;
 			potatoesparticals.SetActive(false);
 			peelparticals.SetActive(false);
 			sliceparticals.SetActive(false);
@@ -103,7 +103,7 @@ public class Potato5 : MonoBehaviour {
 	}
 	public void BlackPotatoes2(){
 		
-		if(gamestop){
+		if(gamerunning){
 			
 			lifecounter --;
 			
@@ -115,7 +115,7 @@ public class Potato5 : MonoBehaviour {
 		
 		if(lifecounter == 0){
 			
-			gamestop = false;
+			gamerunning = false;
 			GameObject.Find("replaybtn").GetComponent<MeshRenderer>().enabled = true;
 			GameObject.Find("replaybtn").GetComponent<tk2dButton>().enabled = true;
 			

@@ -6,7 +6,7 @@ public class Potato9 : MonoBehaviour {
 	/// Static, so it outlives scene reloads, which is why Start resets it. True means the catching
 	/// round is running.
 	/// </summary>
-	public static bool gamestop=false;
+	public static bool gamerunning=false;
 	int leftcounter=0;
 	int lifecounter=0;
 	public GameObject chipsPacket;
@@ -18,7 +18,7 @@ public class Potato9 : MonoBehaviour {
 		// 15 packets to catch and 3 lives per attempt.
 		leftcounter=15;
 		lifecounter=3;		
-		gamestop=false;
+		gamerunning=false;
 	}
 	
 	private void leverbtn()
@@ -29,7 +29,7 @@ public class Potato9 : MonoBehaviour {
 		GameObject.Find("machinearrow").GetComponent<MeshRenderer>().enabled=false;
 		chipsPacket.SetActive(true);
 		// Counting in leftmethod and lifemethod only happens from here on.
-		gamestop=true;
+		gamerunning=true;
 		GameObject.Find("part1").GetComponent<AutoMoveAndRotate>().enabled=true;
 		gear1.SetActive(false);
 		gear2.SetActive(true);
@@ -39,7 +39,7 @@ public class Potato9 : MonoBehaviour {
 	{
 
 
-		if(gamestop==true)
+		if(gamerunning==true)
 		{
 			leftcounter--;
 			GameObject.Find("left").GetComponent<tk2dTextMesh>().text=leftcounter+"";
@@ -49,7 +49,7 @@ public class Potato9 : MonoBehaviour {
 		// Zero ends the round: play stops and p2collider is switched off.
 		if(leftcounter==0)
 		{
-			gamestop=false;
+			gamerunning=false;
 			GameObject.Find("p2collider").GetComponent<BoxCollider2D>().enabled=false;
 			task();
 			GameObject.Find("next").transform.localPosition=new Vector2(3.52f,-2.63f);
@@ -59,7 +59,7 @@ public class Potato9 : MonoBehaviour {
 	public void lifemethod()
 	{
 
-		if(gamestop==true)
+		if(gamerunning==true)
 		{
 			lifecounter--;
 			Handheld.Vibrate();
@@ -70,7 +70,7 @@ public class Potato9 : MonoBehaviour {
 		// Out of lives: play stops and replay is offered instead of next.
 		if(lifecounter==0)
 		{
-			gamestop=false;
+			gamerunning=false;
 			GameObject.Find("p2collider").GetComponent<BoxCollider2D>().enabled=false;
 			GameObject.Find("replaybtn").GetComponent<MeshRenderer>().enabled=true;
 			GameObject.Find("replaybtn").GetComponent<tk2dButton>().enabled=true;

@@ -112,7 +112,7 @@ public class ChipsFactory2Tests
         // A tap before the lever counts for nothing.
         BlackPotato().SendMessage("OnMouseDown");
         Host.Press("leverbtn");
-        Assert.True(Potato5.gamestop);
+        Assert.True(Potato5.gamerunning);
         Assert.False(Host.On("leverbtn"));
         GameObject[] potatoes = Enumerable.Range(0, 15).Select(i => BlackPotato()).ToArray();
         Engine.Run(1f);
@@ -120,7 +120,7 @@ public class ChipsFactory2Tests
         Assert.Equal("1", GameObject.Find("left").GetComponent<tk2dTextMesh>().text);
         Assert.False(Shown("next"));
         potatoes[14].SendMessage("OnMouseDown");
-        Assert.False(Potato5.gamestop);
+        Assert.False(Potato5.gamerunning);
         Assert.True(Shown("next"));
         Engine.Run(1f);
         Assert.All(potatoes, go => Assert.True(go == null));
@@ -149,7 +149,7 @@ public class ChipsFactory2Tests
         Assert.False(replay.enabled);
         Host.Trigger(exit, BlackPotato());
         Assert.Equal("0", GameObject.Find("life").GetComponent<tk2dTextMesh>().text);
-        Assert.False(Potato5.gamestop);
+        Assert.False(Potato5.gamerunning);
         Assert.True(replay.enabled);
 
         Host.Press("replaybtn");
@@ -336,7 +336,7 @@ public class ChipsFactory2Tests
         sealer.AddComponent<MachinePotato1>();
         Engine.Frame();
         Host.Press("leverbtn");
-        Assert.True(Potato9.gamestop);
+        Assert.True(Potato9.gamerunning);
         return sealer;
     }
 
@@ -356,7 +356,7 @@ public class ChipsFactory2Tests
         Assert.Equal("1", GameObject.Find("left").GetComponent<tk2dTextMesh>().text);
         Assert.False(Shown("next"));
         red[14].SendMessage("OnMouseDown");
-        Assert.False(Potato9.gamestop);
+        Assert.False(Potato9.gamerunning);
         Assert.False(GameObject.Find("p2collider").GetComponent<BoxCollider2D>().enabled);
         Assert.True(Shown("next"));
         Engine.Run(2f);
@@ -384,7 +384,7 @@ public class ChipsFactory2Tests
         Host.Trigger(exit, last);
         Engine.Frame();
         Assert.True(last == null);
-        Assert.False(Potato9.gamestop);
+        Assert.False(Potato9.gamerunning);
         Assert.True(replay.enabled);
         Host.Press("replaybtn");
         Engine.Frame();
