@@ -31,8 +31,7 @@ public class CollisionScript2 : MonoBehaviour
 	bool check5;
 	bool food1,food2,spray1,spray2,spray3,spray4,spray5,spray6,spray7,spray8,spray9;
 	/// <summary>
-	/// Only speed, toolcounter and the three branch handlers below are used; the bool fields are
-	/// set in Start but never read here.
+	/// Set in Start but never read; nor are the bool fields above.
 	/// </summary>
 	int speed;
 	/// <summary>

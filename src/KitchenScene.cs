@@ -36,8 +36,6 @@ public class KitchenScene : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		// The coroutine waits before it looks up any object, so the counters below are already
-		// reset when it first touches them.
 		StartCoroutine("items");
 		knifecounter = 0;
 		mixercounter = 0;
@@ -265,7 +263,7 @@ public class KitchenScene : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Same as decoratebtn2effect, except that its exit move ends in nxtbtn.
+	/// The second garnish's decoratebtn1effect2: its exit move ends in nxtbtn.
 	/// </summary>
 	void decoratebtn2effect2 ()
 	{

@@ -146,7 +146,7 @@ public class ToolSelection : MonoBehaviour
 		{
 				GameObject.Find ("text").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 0);
 				GameObject.Find ("shadow1").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 1);
-				// test1 to test5 mark which step is active; presumably read by Drag elsewhere.
+				// test1 to test5 mark which step is active.
 				GameManager.Instance.test1 = true;
 				popup ();
 		}

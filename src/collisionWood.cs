@@ -174,7 +174,8 @@ public class collisionWood: MonoBehaviour {
 		if (other.gameObject.name == "chainsaw") { chainsawcounter++; chainsawchecker (); }
 	}
 
-	// The chop that audiostop ends and drageffect undoes, as SculptureScene's axe1 starts it.
+	// Starts the axe's chop as SculptureScene's axe1 does; audiostop stops it and drageffect gives
+	// the axe its Drag back.
 	void chop(){
 		Destroy (GameObject.Find ("axe").GetComponent<Drag> ());
 		GameObject.Find ("axesound").GetComponent<AudioSource> ().Play ();
